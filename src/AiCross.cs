@@ -1,0 +1,61 @@
+using UnityEngine;
+using System.Collections;
+
+public class AiCross : MonoBehaviour {
+	
+	public Light AIlight;
+	
+ 	public bool mula = false;
+    public TextMesh disStop1;
+    public Light pL;
+    public int stopWatch = 0;
+    public string masaa ;
+    public string masaa1 ;
+   
+	
+	public virtual void  Start (){
+		
+	}
+	
+	public virtual void  Update (){
+		
+		
+		bool terms=true;
+		
+		
+		
+	    // Integer division: the whole count over 60, then the remainder, so 125 counts shows "2 .
+	    // 5s".
+	    float seconds = (stopWatch / 60);
+        float minutes =(stopWatch % 60);
+         
+        string sec = seconds.ToString();
+        string min = minutes.ToString();
+        
+        masaa = seconds.ToString ();
+        masaa1 = minutes.ToString ();
+        disStop1.text = masaa + " . " + masaa1 + "s" ;
+        
+        // The timer starts once pL is lit; after that mula stays true until a trigger clears it.
+        if(pL.light.enabled == terms)
+        {
+        	mula = true;
+        }
+        
+        if(mula == terms)
+        StartCoroutine("clock");
+	}
+	
+	/// <summary>
+	/// Any trigger entry lights AIlight, which the finish scripts read as the AI crossing first.
+	/// </summary>
+	public virtual void  OnTriggerEnter (){
+		AIlight.light.enabled = true;
+		mula = false;
+	}
+	
+	public virtual IEnumerator clock (){
+        stopWatch ++;
+		yield return new WaitForSeconds (1); 
+    }
+}

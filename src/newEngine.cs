@@ -1,0 +1,316 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class newEngine : MonoBehaviour
+{
+	public WheelCollider rl;
+
+	public WheelCollider rr;
+
+	public guit saja;
+
+	/// <summary>
+	/// Torque per gear, indexed by curGear; gear 0 has no speed limit computed, so topEachTorque
+	/// stays 0 there.
+	/// </summary>
+	public float[] curTorque;
+
+	public int curGear;
+
+	public float timePress;
+
+	public float skrg;
+
+	public float curTotalGear;
+
+	public float topEachTorque;
+
+	public bool first;
+
+	public GUIText gu;
+
+	public GUIText gu1;
+
+	public GUITexture top;
+
+	public Texture2D idle;
+
+	public Texture2D max;
+
+	public Texture2D gearHud;
+
+	public float multi;
+
+	public Texture2D meterHud;
+
+	public string meter;
+
+	public GUIStyle style;
+
+	public GUIStyle style1;
+
+	public bool cos;
+
+	public AudioClip engine;
+
+	public AudioClip engine1;
+
+	public AudioClip engine2;
+
+	public Transform enginePart;
+
+	public float sound;
+
+	public float engineIdle;
+
+	public float test;
+
+	public Transform blow;
+
+	public AudioClip blowSound;
+
+	public float tor;
+
+	public bool g1;
+
+	public bool g2;
+
+	public bool g3;
+
+	public Camera cam;
+
+	public Camera cam1;
+
+	public float ratioSpeed;
+
+	public float ratioZom;
+
+	public float defaultFov;
+
+	public newEngine()
+	{
+		// Speed cap numerator: top speed in a gear is multi / curTorque[gear], e.g. 4480 / 224 =
+		// 20.
+		this.multi = 4480f;
+		this.sound = 1f;
+		this.engineIdle = 1f;
+		this.ratioZom = 1.5f;
+		this.defaultFov = 60f;
+	}
+
+	public virtual void Start()
+	{
+		// Highest usable gear index is curTotalGear - 1; an empty array makes any torque lookup
+		// throw.
+		this.curTotalGear = this.curTorque.Length;
+		Vector3 centerOfMass = this.gameObject.rigidbody.centerOfMass;
+		// Lowering the centre of mass to y = -0.1 keeps the car from tipping in turns.
+		float num = -0.1f;
+		Vector3 vector3 = centerOfMass;
+		vector3.y = num;
+		Vector3 vector31 = vector3;
+		this.gameObject.rigidbody.centerOfMass = vector31;
+	}
+
+	public virtual void Update()
+	{
+		this.saja.Update();
+		this.test = this.rl.rpm;
+		this.tor = this.rl.motorTorque;
+		this.skrg = this.gameObject.rigidbody.velocity.magnitude;
+		// In gear 0 topEachTorque is 0, so this divides by zero and yields infinity or NaN.
+		this.ratioSpeed = this.skrg / this.topEachTorque;
+		this.topSpeed();
+		this.Gear();
+		this.cmera();
+		// A new coroutine starts every frame, so several engine-sound sequences overlap.
+		this.StartCoroutine(this.engineSound());
+		// Above the current gear's top speed the drive torque is cut to zero instead of clamped.
+		if ((double)this.skrg <= (double)this.topEachTorque)
+		{
+			this.rl.motorTorque = Input.GetAxis("Vertical") * this.curTorque[this.curGear];
+			this.rr.motorTorque = Input.GetAxis("Vertical") * this.curTorque[this.curGear];
+		}
+		else
+		{
+			this.rl.motorTorque = Input.GetAxis("Vertical") * 0f;
+			this.rr.motorTorque = Input.GetAxis("Vertical") * 0f;
+		}
+		if (!Input.GetButton("Jump"))
+		{
+			this.rl.brakeTorque = 0f;
+			this.rr.brakeTorque = 0f;
+		}
+		else
+		{
+			this.rl.brakeTorque = 100f;
+			this.rr.brakeTorque = 100f;
+		}
+		// This block runs after the Jump check, so when "up" is not held it overrides the brake to
+		// a third of gear torque.
+		if (!Input.GetKey("up"))
+		{
+			this.rl.brakeTorque = this.curTorque[this.curGear] / 3f;
+			this.rr.brakeTorque = this.curTorque[this.curGear] / 3f;
+			// Sound eases toward 1 when coasting and toward 2 while accelerating, 0.01 per frame.
+			if ((double)this.sound >= 1)
+			{
+				this.sound = this.sound - 0.01f;
+			}
+		}
+		else if ((double)this.sound < 2)
+		{
+			this.sound = this.sound + 0.01f;
+		}
+	}
+
+	public virtual void Gear()
+	{
+		// Caps Lock shifts up, and only when it is not pressed is Left Ctrl checked, so one frame
+		// never shifts both ways.
+		if (!Input.GetKeyDown("caps lock"))
+		{
+			if (Input.GetKeyDown("left ctrl") && (this.curGear > 0))
+			{
+				this.curGear = this.curGear - 1;
+				if (this.curGear > 1)
+				{
+					this.sound = this.sound - 0.01f;
+				}
+			}
+		}
+		else if ((double)this.curGear < this.curTotalGear - 1)
+		{
+			this.curGear = this.curGear + 1;
+			this.blow.audio.PlayOneShot(this.blowSound, 10f);
+			// Shifting up past gear 1 drops pitch by 0.5 to mimic revs falling.
+			if (this.curGear > 1)
+			{
+				float single = this.sound;
+				float single1 = 0.5f;
+				this.sound = single - single1;
+			}
+		}
+	}
+
+	public virtual void OnGUI()
+	{
+		bool flag = true;
+		int num = (int)this.skrg;
+		string str = null;
+		GUIStyle gUIStyle = null;
+		str = this.curGear.ToString();
+		this.meter = num.ToString();
+		// cos is set below from this frame's speed, so the style chosen here lags by one frame.
+		if (this.cos != flag)
+		{
+			gUIStyle = this.style;
+		}
+		else
+		{
+			gUIStyle = this.style1;
+		}
+		GUI.DrawTexture(new Rect((float)(Screen.width - 150), (float)(Screen.height - 119), 150f, 150f), this.meterHud);
+		GUI.Label(new Rect((float)(Screen.width - 140), (float)(Screen.height - 60), 100f, 100f), this.meter + "km/h", gUIStyle);
+		GUI.DrawTexture(new Rect((float)(Screen.width - 250), (float)(Screen.height - 119), 100f, 100f), this.gearHud);
+		GUI.Label(new Rect((float)(Screen.width - 215), (float)(Screen.height - 80), 100f, 100f), str, gUIStyle);
+		GUI.Label(new Rect((float)(Screen.width - 700), (float)(Screen.height - 90), 100f, 100f), "Press Caps Lock to shift up gear");
+		GUI.Label(new Rect((float)(Screen.width / 2), (float)(Screen.height - 90), 100f, 100f), "Press Left Ctrl to shift down gear");
+		// Below the gear's top speed the idle icon shows; at or above it the max icon and red text
+		// show.
+		if ((double)this.skrg < (double)this.topEachTorque)
+		{
+			GUI.DrawTexture(new Rect((float)(Screen.width - 200), (float)(Screen.height - 119), 30f, 30f), this.idle);
+			this.cos = false;
+		}
+		else
+		{
+			GUI.DrawTexture(new Rect((float)(Screen.width - 200), (float)(Screen.height - 119), 30f, 30f), this.max);
+			this.cos = true;
+		}
+		if ((double)this.skrg < (double)this.topEachTorque)
+		{
+			((Component)this.top).guiTexture.texture = this.idle;
+			((Component)this.gu).guiText.color = Color.yellow;
+			((Component)this.gu1).guiText.color = Color.yellow;
+		}
+		else
+		{
+			((Component)this.top).guiTexture.texture = this.max;
+			((Component)this.gu).guiText.color = Color.red;
+			((Component)this.gu1).guiText.color = Color.red;
+		}
+	}
+
+	public virtual System.Collections.IEnumerator engineSound()
+	{
+		((Component)this.enginePart).audio.panLevel = 1f;
+		this.g1 = true;
+		this.g2 = false;
+		this.g3 = false;
+		((Component)this.enginePart).audio.PlayOneShot(this.engine, this.engine.length);
+		// The second wait uses engine.length, not engine1.length, so the gap matches the first
+		// clip.
+		yield return new WaitForSeconds(this.engine.length);
+		this.g2 = true;
+		this.g1 = false;
+		this.g3 = false;
+		((Component)this.enginePart).audio.PlayOneShot(this.engine1, this.engine1.length);
+		yield return new WaitForSeconds(this.engine.length);
+		this.g3 = true;
+		this.g1 = false;
+		this.g2 = false;
+		((Component)this.enginePart).audio.PlayOneShot(this.engine2, this.engine2.length);
+		// Near standstill pitch follows the sound value (at most 2 while accelerating); otherwise
+		// it rises with speed relative to the gear's top.
+		if ((double)this.skrg <= 0.5)
+		{
+			if (Input.GetKey("up"))
+			{
+				if ((double)this.sound < 2)
+				{
+					((Component)this.enginePart).audio.pitch = this.sound;
+				}
+				else
+				{
+					((Component)this.enginePart).audio.pitch = 2f;
+				}
+			}
+			else
+			{
+				((Component)this.enginePart).audio.pitch = this.sound;
+			}
+		}
+		else
+		{
+			((Component)this.enginePart).audio.pitch = this.engineIdle + this.skrg / this.topEachTorque;
+		}
+	}
+
+	public virtual void cmera()
+	{
+		float single = this.gameObject.rigidbody.velocity.magnitude;
+		// FOV grows 1.5 degrees per unit of speed from 60, applied to both cameras.
+		this.cam.fieldOfView = this.defaultFov + this.ratioZom * single;
+		this.cam1.fieldOfView = this.defaultFov + this.ratioZom * single;
+	}
+
+	public virtual void topSpeed()
+	{
+		// Gear 0 is left without a cap, so the torque check in Update cuts drive whenever speed is
+		// above 0.
+		if (this.curGear != 0)
+		{
+			this.topEachTorque = this.multi / this.curTorque[this.curGear];
+		}
+		else
+		{
+			this.topEachTorque = 0f;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
