@@ -151,7 +151,7 @@ public static class Program
 
 	/// <summary>Stands in for physics: speed follows the rear wheels' motor and brake torque,
 	/// position follows speed, and a trigger the car passes gets OnTriggerEnter and OnTriggerExit.</summary>
-	private static void Move(GameObject car, GameObject trigger, GameObject trigger1)
+	public static void Move(GameObject car, GameObject trigger, GameObject trigger1)
 	{
 		WheelCollider[] wheels = car.GetComponentsInChildren<WheelCollider>();
 		float brake = wheels[2].brakeTorque + wheels[3].brakeTorque;
@@ -169,7 +169,7 @@ public static class Program
 		}
 	}
 
-	private static GameObject Car(string name)
+	public static GameObject Car(string name)
 	{
 		GameObject car = new GameObject(name);
 		car.AddComponent<Rigidbody>();
@@ -180,7 +180,7 @@ public static class Program
 		return car;
 	}
 
-	private static T Part<T>(string name, GameObject parent) where T : Component
+	public static T Part<T>(string name, GameObject parent) where T : Component
 	{
 		GameObject part = new GameObject(name);
 		if (parent)
@@ -189,21 +189,21 @@ public static class Program
 	}
 
 	/// <summary>A 180 x 200 button at the given height; the scripts place it across.</summary>
-	private static GUITexture Button(string name, float y)
+	public static GUITexture Button(string name, float y)
 	{
 		GUITexture button = Part<GUITexture>(name, null);
 		button.pixelInset = new Rect(0, y, 180, 200);
 		return button;
 	}
 
-	private static Touch Touching(GUITexture button, TouchPhase phase)
+	public static Touch Touching(GUITexture button, TouchPhase phase)
 	{
 		Rect inset = button.pixelInset;
 		return new Touch { position = new Vector2(inset.x + inset.width / 2, inset.y + inset.height / 2), phase = phase };
 	}
 
 	/// <summary>A finger down on the button for one frame, then lifted for one.</summary>
-	private static void Tap(GUITexture button)
+	public static void Tap(GUITexture button)
 	{
 		Input.SetTouches(Touching(button, TouchPhase.Began));
 		Engine.Frame();
@@ -218,7 +218,7 @@ public static class Program
 	}
 
 	/// <summary>Blank placeholders for the script's unset art and sound.</summary>
-	private static T Blank<T>(T script)
+	public static T Blank<T>(T script)
 	{
 		foreach (FieldInfo field in script.GetType().GetFields())
 		{

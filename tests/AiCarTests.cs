@@ -1,0 +1,103 @@
+using UnityEngine;
+using Xunit;
+using static Program;
+
+public class AiCarTests
+{
+	private static AiEngine Rival(Light green)
+	{
+		GameObject ai = Car("ai");
+		AiEngine engine = Blank(ai.AddComponent<AiEngine>());
+		WheelCollider[] wheels = ai.GetComponentsInChildren<WheelCollider>();
+		engine.gear = new float[] { 600, 448, 320 };
+		engine.green = green;
+		engine.fl = wheels[0];
+		engine.rl = wheels[2];
+		engine.rr = wheels[3];
+		engine.blow = engine.enginePart = ai.transform;
+		return engine;
+	}
+
+	[Fact]
+	public void AiHoldsDrivesShiftsSteersAlongWaypointsAndStops()
+	{
+		Engine.Reset();
+		Light green = Part<Light>("green", null);
+		green.enabled = false;
+		AiEngine engine = Rival(green);
+		Engine.Frame();
+		// Held with gear[0] against the brake; gear 0's cap is 0, so it has already shifted to 1.
+		Assert.Equal((600f, 50f, 1), (engine.rl.motorTorque, engine.rr.brakeTorque, engine.curGear));
+		green.enabled = true;
+		Engine.Frame();
+		Assert.Equal((448f, 0f), (engine.rr.motorTorque, engine.rl.brakeTorque));
+		engine.rigidbody.velocity = new Vector3(0, 0, 4480f / 448);
+		Engine.Frame();
+		Assert.Equal(2, engine.curGear);
+
+		jalan steer = engine.gameObject.AddComponent<jalan>();
+		steer.fl = engine.fl;
+		steer.fr = engine.rl;
+		steer.waypointContainer = new GameObject("waypoints");
+		Part<Transform>("a", steer.waypointContainer).position = new Vector3(0, 0, 10);
+		Part<Transform>("b", steer.waypointContainer).position = new Vector3(10, 0, 0);
+		float[] angles = new float[4];
+		for (int frame = 0; frame < angles.Length; frame++)
+		{
+			Engine.Frame();
+			angles[frame] = steer.fl.steerAngle;
+		}
+		// a, b, b again (the container's slot keeps the last child), then a after the wrap.
+		Assert.Equal(new float[] { 0, 350, 350, 0 }, angles);
+
+		flatAI path = engine.gameObject.AddComponent<flatAI>();
+		path.wheelFL = engine.fl;
+		path.wheelFR = engine.rl;
+		path.pathGroup = Part<Transform>("path", null);
+		Part<Transform>("p", path.pathGroup.gameObject).position = new Vector3(10, 0, 10);
+		Part<Transform>("q", path.pathGroup.gameObject).position = new Vector3(0, 0, 100);
+		steer.enabled = false;
+		Engine.Frame();
+		Assert.Equal(15 / System.Math.Sqrt(2), path.wheelFR.steerAngle, 3);
+		Engine.Frame();
+		Assert.Equal((0f, 1), (path.wheelFL.steerAngle, path.currentPathObj));
+
+		GameObject finishLine = new GameObject("aiFinish");
+		finishLine.AddComponent<stopAI>().AI = engine.gameObject;
+		finishLine.SendMessage("OnTriggerExit", engine.GetComponent<Collider>());
+		Assert.False(engine.enabled);
+	}
+
+	[Fact]
+	public void WayPointRegistersTheStartAndHandsOnWithinSixUnits()
+	{
+		Engine.Reset();
+		WayPoint first = Part<WayPoint>("first", null);
+		first.isStart = true;
+		first.next = Part<WayPoint>("second", null);
+		first.next.transform.position = new Vector3(0, 0, 50);
+		Engine.Frame();
+		Assert.Same(first, WayPoint.start);
+		Assert.Equal(0f, first.CalculateTargetPosition(new Vector3(0, 0, 6)).z);
+		Assert.Equal(50f, first.CalculateTargetPosition(new Vector3(0, 0, 5.9f)).z);
+	}
+
+	[Fact]
+	public void AiCutsDriveAboveTheCapOrOffTheGroundAndStopsShiftingAtTheLastGear()
+	{
+		Engine.Reset();
+		Light green = Part<Light>("green", null);
+		AiEngine engine = Rival(green);
+		engine.curGear = 2;
+		engine.rigidbody.velocity = new Vector3(0, 0, 4480f / 320 + 1);
+		Engine.Run(0.05f);
+		Assert.Equal((0f, 0f, 2), (engine.rl.motorTorque, engine.rl.brakeTorque, engine.curGear));
+		engine.rigidbody.velocity = new Vector3(0, 0, 1);
+		engine.fl.groundHit.point = new Vector3(0, 0.5f, 0);
+		Engine.Run(0.05f);
+		Assert.Equal(0f, engine.rr.motorTorque);
+		engine.fl.groundHit.point = Vector3.up * 0.01f;
+		Engine.Run(0.05f);
+		Assert.Equal(320f, engine.rr.motorTorque);
+	}
+}
