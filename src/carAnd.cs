@@ -35,8 +35,7 @@ public class carAnd : MonoBehaviour
 		// Records torque and steering from before this frame's input.
 		valuee = rl.motorTorque;
 		valuee1 = fl.steerAngle;
-		// Each touch overwrites the one before, so with several fingers only the last one decides;
-		// brake torque is never reset when gas is pressed.
+		// Each touch overwrites the one before, so with several fingers only the last one decides.
 		foreach (Touch touch in Input.touches)
 		{
 			if (gas.guiTexture.HitTest(touch.position))
@@ -44,6 +43,8 @@ public class carAnd : MonoBehaviour
 				Debug.Log("gas");
 				rl.motorTorque = 30;
 				rr.motorTorque = 30;
+				rl.brakeTorque = 0;
+				rr.brakeTorque = 0;
 			}
 			else
 			{
@@ -53,8 +54,7 @@ public class carAnd : MonoBehaviour
 				rr.brakeTorque = 30;
 			}
 		}
-		// The right-steer loop runs last, so its else branch zeroes any left steer unless the last
-		// touch is also on the right button.
+		// The right-steer loop runs last and only steers right, so a left steer above stands.
 		foreach (Touch touch in Input.touches)
 		{
 			if (sterL.guiTexture.HitTest(touch.position))
@@ -76,11 +76,6 @@ public class carAnd : MonoBehaviour
 				fl.steerAngle = 35;
 				fr.steerAngle = 35;
 				Debug.Log("right");
-			}
-			else
-			{
-				fl.steerAngle = 0;
-				fr.steerAngle = 0;
 			}
 		}
 	}
