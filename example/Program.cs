@@ -45,10 +45,9 @@ public static class Program
 		Race();
 	}
 
-	/// <summary>The race level: start lights, intro and main cameras, the player's car, the AI car and the finish.</summary>
-	private static void Race()
+	/// <summary>The start lights: startLunch on the disabled "ready" object, five lamps; cahaya4 is the green light.</summary>
+	public static startLunch StartLights()
 	{
-		Engine.Reset();
 		startLunch lights = Blank(new GameObject("ready").AddComponent<startLunch>());
 		lights.enabled = false;
 		Light[] lamps = new Light[5];
@@ -68,13 +67,17 @@ public static class Program
 		lights.cahaya2 = lamps[2];
 		lights.cahaya3 = lamps[3];
 		lights.cahaya4 = lamps[4];
+		return lights;
+	}
 
-		float[] torques = { 600, 448, 320, 224, 160 };
+	/// <summary>The player's touch drag car, with its pedal and gear buttons and its camera.</summary>
+	public static guit PlayerCar(Light green)
+	{
 		GameObject player = Car("player");
 		guit drive = Blank(player.AddComponent<guit>());
 		drive.car = player;
-		drive.curTorque = torques;
-		drive.greenLight = lamps[4];
+		drive.curTorque = new float[] { 600, 448, 320, 224, 160 };
+		drive.greenLight = green;
 		drive.rl = player.GetComponentsInChildren<WheelCollider>()[2];
 		drive.rr = player.GetComponentsInChildren<WheelCollider>()[3];
 		drive.enginePart = drive.blowPart = player.transform;
@@ -89,29 +92,49 @@ public static class Program
 		drive.gearUpP = Button("gearUpP", 400);
 		drive.gearDown = Button("gearDown", 400);
 		drive.gearDownP = Button("gearDownP", 400);
-
-		GameObject intro = new GameObject("introCamera");
-		intro.AddComponent<Camera>();
-		intro.AddComponent<startt>().ready = lights.gameObject;
 		drive.cam = Part<Camera>("mainCamera", null);
-		drive.cam.enabled = false;
-		drive.cam.gameObject.AddComponent<camFollowExt>().car = player.transform;
-		intro.AddComponent<camMove>().main = drive.cam;
+		return drive;
+	}
 
+	/// <summary>The AI car with the same gear torques.</summary>
+	public static AiEngine AiCar(Light green)
+	{
 		GameObject ai = Car("ai");
 		AiEngine rival = Blank(ai.AddComponent<AiEngine>());
 		WheelCollider[] wheels = ai.GetComponentsInChildren<WheelCollider>();
-		rival.gear = torques;
-		rival.green = lamps[4];
+		rival.gear = new float[] { 600, 448, 320, 224, 160 };
+		rival.green = green;
 		rival.fl = wheels[0];
 		rival.rl = wheels[2];
 		rival.rr = wheels[3];
 		rival.blow = rival.enginePart = ai.transform;
+		return rival;
+	}
+
+	/// <summary>The race level: start lights, intro and main cameras, the player's car, the AI car and the finish.</summary>
+	private static void Race()
+	{
+		Engine.Reset();
+		startLunch lights = StartLights();
+		Light[] lamps = { lights.cahaya, lights.cahaya1, lights.cahaya2, lights.cahaya3, lights.cahaya4 };
+		guit drive = PlayerCar(lamps[4]);
+		GameObject player = drive.gameObject;
+		float[] torques = drive.curTorque;
+
+		GameObject intro = new GameObject("introCamera");
+		intro.AddComponent<Camera>();
+		intro.AddComponent<startt>().ready = lights.gameObject;
+		drive.cam.enabled = false;
+		drive.cam.gameObject.AddComponent<camFollowExt>().car = player.transform;
+		intro.AddComponent<camMove>().main = drive.cam;
+
+		GameObject ai = AiCar(lamps[4]).gameObject;
+		WheelCollider[] wheels = ai.GetComponentsInChildren<WheelCollider>();
 		jalan steer = ai.AddComponent<jalan>();
 		steer.fl = wheels[0];
 		steer.fr = wheels[1];
 		steer.waypointContainer = new GameObject("waypoints");
-		for (int z = 100; z <= 100; z += 25)
+		for (int z = 25; z <= 100; z += 25)
 			Part<Transform>("waypoint", steer.waypointContainer).position = new Vector3(0, 0, z);
 
 		Light playerLight = Part<Light>("playerLight", null);

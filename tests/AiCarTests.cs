@@ -4,27 +4,13 @@ using static Program;
 
 public class AiCarTests
 {
-	private static AiEngine Rival(Light green)
-	{
-		GameObject ai = Car("ai");
-		AiEngine engine = Blank(ai.AddComponent<AiEngine>());
-		WheelCollider[] wheels = ai.GetComponentsInChildren<WheelCollider>();
-		engine.gear = new float[] { 600, 448, 320 };
-		engine.green = green;
-		engine.fl = wheels[0];
-		engine.rl = wheels[2];
-		engine.rr = wheels[3];
-		engine.blow = engine.enginePart = ai.transform;
-		return engine;
-	}
-
 	[Fact]
 	public void AiHoldsDrivesShiftsSteersAlongWaypointsAndStops()
 	{
 		Engine.Reset();
 		Light green = Part<Light>("green", null);
 		green.enabled = false;
-		AiEngine engine = Rival(green);
+		AiEngine engine = AiCar(green);
 		Engine.Frame();
 		// Held with gear[0] against the brake; gear 0's cap is 0, so it has already shifted to 1.
 		Assert.Equal((600f, 50f, 1), (engine.rl.motorTorque, engine.rr.brakeTorque, engine.curGear));
@@ -87,17 +73,17 @@ public class AiCarTests
 	{
 		Engine.Reset();
 		Light green = Part<Light>("green", null);
-		AiEngine engine = Rival(green);
-		engine.curGear = 2;
-		engine.rigidbody.velocity = new Vector3(0, 0, 4480f / 320 + 1);
+		AiEngine engine = AiCar(green);
+		engine.curGear = 4;
+		engine.rigidbody.velocity = new Vector3(0, 0, 4480f / 160 + 1);
 		Engine.Run(0.05f);
-		Assert.Equal((0f, 0f, 2), (engine.rl.motorTorque, engine.rl.brakeTorque, engine.curGear));
+		Assert.Equal((0f, 0f, 4), (engine.rl.motorTorque, engine.rl.brakeTorque, engine.curGear));
 		engine.rigidbody.velocity = new Vector3(0, 0, 1);
 		engine.fl.groundHit.point = new Vector3(0, 0.5f, 0);
 		Engine.Run(0.05f);
 		Assert.Equal(0f, engine.rr.motorTorque);
 		engine.fl.groundHit.point = Vector3.up * 0.01f;
 		Engine.Run(0.05f);
-		Assert.Equal(320f, engine.rr.motorTorque);
+		Assert.Equal(160f, engine.rr.motorTorque);
 	}
 }
