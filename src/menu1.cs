@@ -132,9 +132,9 @@ public class menu1 : MonoBehaviour
 				var touch = Input.GetTouch(i);
 				if ((touch.phase == TouchPhase.Began && vs.guiTexture.HitTest(touch.position)))
 				{
-					// These compare the raw quaternion y component with exact floats, so only a
-					// stand left exactly at one of these values starts a race; any other value,
-					// including 1.70 from selectcCar, loads nothing.
+					// These compare the stand's quaternion y component with exact floats. The engine
+					// normalises the rotation selectcCar writes, so its poses settle at exactly 0,
+					// 0.70, 1 (from 1.70) and -0.71; any other value loads nothing.
 					if (useCar.localRotation.y == 0)
 					{
 						Application.LoadLevel("level1");

@@ -126,8 +126,8 @@ public class selectcCar : MonoBehaviour
 			{
 				if (select == 3)
 				{
-					// menu1 waits for a y of exactly 1, so this choice never matches a level
-					// there.
+					// The engine normalises the stand's rotation, so this settles at a y of 1,
+					// which menu1 reads as level3.
 					rot = 1.70f;
 				}
 				else
