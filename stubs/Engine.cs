@@ -14,6 +14,9 @@ namespace UnityEngine
 
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 
+		/// <summary>The objects in the current scene.</summary>
+		public static IEnumerable<GameObject> scene { get { return objects; } }
+
 		private static readonly List<Routine> routines = new List<Routine>();
 
 		private static int frames;
