@@ -14,16 +14,36 @@ public static class Program
 		RunUntil("menu", 10);
 
 		Engine.Reset();
+		menu mainMenu = MainMenu();
+		Engine.Frame();
+		Tap(mainMenu.garage);
+
+		Engine.Reset();
+		menu1 garage = Garage();
+		selectcCar select = garage.GetComponent<selectcCar>();
+		Engine.Frame();
+		Tap(select.R);
+		Tap(select.R);
+		Engine.Run(0.5f);
+		Tap(garage.vs);
+		Race();
+	}
+
+	/// <summary>The main menu with its five buttons.</summary>
+	public static menu MainMenu()
+	{
 		menu mainMenu = new GameObject("menu").AddComponent<menu>();
 		mainMenu.vs = Button("vs", 0);
 		mainMenu.garage = Button("garage", 0);
 		mainMenu.exit = Button("exit", 0);
 		mainMenu.sett = Button("sett", 0);
 		mainMenu.tradeMark = Button("tradeMark", 0);
-		Engine.Frame();
-		Tap(mainMenu.garage);
+		return mainMenu;
+	}
 
-		Engine.Reset();
+	/// <summary>The garage: selectcCar and menu1 share the stand, the car on it turns with pusingCar.</summary>
+	public static menu1 Garage()
+	{
 		GameObject stand = new GameObject("cylinder");
 		new GameObject("car").AddComponent<pusingCar>().transform.parent = stand.transform;
 		selectcCar select = Blank(new GameObject("garage").AddComponent<selectcCar>());
@@ -37,12 +57,7 @@ public static class Program
 		garage.sett = Button("sett", 0);
 		garage.tradeMark = Button("tradeMark", 0);
 		garage.useCar = stand.transform;
-		Engine.Frame();
-		Tap(select.R);
-		Tap(select.R);
-		Engine.Run(0.5f);
-		Tap(garage.vs);
-		Race();
+		return garage;
 	}
 
 	/// <summary>The start lights: startLunch on the disabled "ready" object, five lamps; cahaya4 is the green light.</summary>

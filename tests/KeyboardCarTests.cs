@@ -6,10 +6,7 @@ public class KeyboardCarTests
 {
 	private static newEngine KeyboardCar()
 	{
-		Engine.Reset();
-		Light green = Part<Light>("green", null);
-		green.enabled = false;
-		guit saja = PlayerCar(green);
+		guit saja = RaceTests.WaitingCar();
 		newEngine keys = Blank(saja.gameObject.AddComponent<newEngine>());
 		keys.saja = saja;
 		keys.rl = saja.rl;

@@ -4,15 +4,10 @@ using static Program;
 
 public class MenuTests
 {
-	private static menu MainMenu()
+	private static menu StartedMenu()
 	{
 		Engine.Reset();
-		menu mainMenu = new GameObject("menu").AddComponent<menu>();
-		mainMenu.vs = Button("vs", 0);
-		mainMenu.garage = Button("garage", 0);
-		mainMenu.exit = Button("exit", 0);
-		mainMenu.sett = Button("sett", 0);
-		mainMenu.tradeMark = Button("tradeMark", 0);
+		menu mainMenu = MainMenu();
 		Engine.Frame();
 		return mainMenu;
 	}
@@ -20,7 +15,7 @@ public class MenuTests
 	[Fact]
 	public void MenuPlacesItsButtonsAndVsGarageAndExitDoTheirWork()
 	{
-		menu mainMenu = MainMenu();
+		menu mainMenu = StartedMenu();
 		Assert.Equal(new[] { 20f, 220, 420, 620, 20, 130, 130, 130, 130, 630 }, new[] {
 			mainMenu.vs.pixelInset.x, mainMenu.garage.pixelInset.x, mainMenu.exit.pixelInset.x, mainMenu.sett.pixelInset.x, mainMenu.tradeMark.pixelInset.x,
 			mainMenu.vs.pixelInset.y, mainMenu.garage.pixelInset.y, mainMenu.exit.pixelInset.y, mainMenu.sett.pixelInset.y, mainMenu.tradeMark.pixelInset.y });
@@ -43,7 +38,7 @@ public class MenuTests
 	[Fact]
 	public void MenuIgnoresTouchesOutsideItsButtonsOrNotBeginningThisFrame()
 	{
-		menu mainMenu = MainMenu();
+		menu mainMenu = StartedMenu();
 		Input.SetTouches(new Touch { position = new Vector2(1000, 1000), phase = TouchPhase.Began },
 			Touching(mainMenu.garage, TouchPhase.Stationary), Touching(mainMenu.exit, TouchPhase.Moved));
 		Engine.Run(0.2f);
@@ -54,19 +49,10 @@ public class MenuTests
 	public void GarageStepsThePoseAndVsLoadsItsLevelOnceItSettles()
 	{
 		Engine.Reset();
-		GameObject stand = new GameObject("cylinder");
-		pusingCar turning = Part<pusingCar>("car", stand);
-		selectcCar select = Blank(new GameObject("garage").AddComponent<selectcCar>());
-		select.L = Button("L", 0);
-		select.R = Button("R", 0);
-		select.cylinder = stand;
-		menu1 garage = select.gameObject.AddComponent<menu1>();
-		garage.vs = Button("vs", 0);
-		garage.garage = Button("garage", 0);
-		garage.exit = Button("exit", 0);
-		garage.sett = Button("sett", 0);
-		garage.tradeMark = Button("tradeMark", 0);
-		garage.useCar = stand.transform;
+		menu1 garage = Garage();
+		selectcCar select = garage.GetComponent<selectcCar>();
+		Transform stand = garage.useCar;
+		pusingCar turning = (pusingCar)stand.GetComponentsInChildren(typeof(pusingCar))[0];
 		Tap(select.L);
 		Assert.Equal(0, select.select);
 		string[] loaded = new string[4];
@@ -79,7 +65,7 @@ public class MenuTests
 			loaded[pose] = Application.loadedLevelName;
 		}
 		Assert.Equal(new[] { "level1", "level2", "level3", "level4" }, loaded);
-		Assert.Equal(-0.71f, stand.transform.localRotation.y);
+		Assert.Equal(-0.71f, stand.localRotation.y);
 		Tap(select.R);
 		Tap(select.R);
 		Assert.Equal(5, select.select);

@@ -39,6 +39,15 @@ public class RaceTests
 		Assert.Equal((lights.matOri, lights.matOri1), (lights.lamp.renderer.material, lights.lamp4.renderer.material));
 	}
 
+	/// <summary>The player's car in a new scene, waiting for the green light.</summary>
+	internal static guit WaitingCar()
+	{
+		Engine.Reset();
+		Light green = Part<Light>("green", null);
+		green.enabled = false;
+		return PlayerCar(green);
+	}
+
 	/// <summary>Holds the button placed by the script's Start (run in the frame before).</summary>
 	private static void Hold(GUITexture button, float seconds)
 	{
@@ -53,17 +62,14 @@ public class RaceTests
 	[Fact]
 	public void TouchCarRevsLaunchesDrivesToTheCapShiftsAndShowsItsHud()
 	{
-		Engine.Reset();
-		Light green = Part<Light>("green", null);
-		green.enabled = false;
-		guit drive = PlayerCar(green);
+		guit drive = WaitingCar();
 		Hold(drive.padelGas, 1);
 		Engine.Frame();
 		Assert.Equal(2.05f, drive.rl.forwardFriction.stiffness, 3);
 		Assert.Equal(new[] { "1", "0" }, GUI.texts);
 		Assert.Equal((0f, 30f), (drive.rr.motorTorque, drive.rl.brakeTorque));
 		Assert.Same(drive.brakeL, drive.BraL1.renderer.material);
-		green.enabled = true;
+		drive.greenLight.enabled = true;
 		Engine.Frame();
 		Assert.Equal((448f, 0f, false), (drive.rl.motorTorque, drive.rr.brakeTorque, drive.padelGas.enabled));
 		drive.rigidbody.velocity = new Vector3(0, 0, 11);
@@ -80,10 +86,7 @@ public class RaceTests
 	[Fact]
 	public void TouchCarKeepsItsGearsInRangeAndItsRevFallsBack()
 	{
-		Engine.Reset();
-		Light green = Part<Light>("green", null);
-		green.enabled = false;
-		guit drive = PlayerCar(green);
+		guit drive = WaitingCar();
 		Hold(drive.padelGas, 0.2f);
 		Engine.Run(2 / 60f);
 		// Twelve frames held give 0.6; released, it falls 0.1 a frame and ends just below zero.
@@ -120,10 +123,8 @@ public class RaceTests
 	[Fact]
 	public void TouchCarVariantRevsDrivesShiftsAndShowsItsOwnHud()
 	{
-		Engine.Reset();
-		Light green = Part<Light>("green", null);
-		green.enabled = false;
-		guit layout = PlayerCar(green);
+		guit layout = WaitingCar();
+		Light green = layout.greenLight;
 		layout.enabled = false;
 		guit1 drive = Blank(layout.gameObject.AddComponent<guit1>());
 		drive.car = layout.car;
