@@ -39,19 +39,19 @@ public class flatAI : UnityEngine.MonoBehaviour
 	
 	public virtual void GetSteer () 
 	{
-        var target = ((UnityEngine.Transform)this.path[this.currentPathObj]).position;
-        // As in jalan: the point at the car's own height, in the car's space.
-        var steerVector = this.transform.InverseTransformPoint(new UnityEngine.Vector3(target.x, this.transform.position.y, target.z));
-        this.dir = steerVector.x / steerVector.magnitude;
-        this.wheelFL.steerAngle = this.maxSteer * this.dir;
-        this.wheelFR.steerAngle = this.maxSteer * this.dir;
-        // Within 20 units, move on to the next point, back to 0 after the last.
-        if (!(steerVector.magnitude >= 20f)) {
-            this.currentPathObj++;
-            if (this.currentPathObj >= this.path.length) {
-                this.currentPathObj = 0;
-            }
-        }
+		var target = ((UnityEngine.Transform)this.path[this.currentPathObj]).position;
+		// As in jalan: the point at the car's own height, in the car's space.
+		var steerVector = this.transform.InverseTransformPoint(new UnityEngine.Vector3(target.x, this.transform.position.y, target.z));
+		this.dir = steerVector.x / steerVector.magnitude;
+		this.wheelFL.steerAngle = this.maxSteer * this.dir;
+		this.wheelFR.steerAngle = this.maxSteer * this.dir;
+		// Within 20 units, move on to the next point, back to 0 after the last.
+		if (!(steerVector.magnitude >= 20f)) {
+			this.currentPathObj++;
+			if (this.currentPathObj >= this.path.length) {
+				this.currentPathObj = 0;
+			}
+		}
 	}
 	public virtual void  Main () 
 	{
