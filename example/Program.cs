@@ -181,7 +181,7 @@ public static class Program
 				Input.SetTouches();
 			Engine.Frame();
 			Move(player, playerFinish.gameObject, behindLine);
-			Move(ai, aiFinish.gameObject, null);
+			Move(ai, aiFinish.gameObject);
 			if (frame % 60 == 0)
 				Console.WriteLine(frame / 60 + " s: " + string.Join(" | ", GUI.texts));
 		}
@@ -189,7 +189,7 @@ public static class Program
 
 	/// <summary>Stands in for physics: speed follows the rear wheels' motor and brake torque,
 	/// position follows speed, and a trigger the car passes gets OnTriggerEnter and OnTriggerExit.</summary>
-	public static void Move(GameObject car, GameObject trigger, GameObject trigger1)
+	private static void Move(GameObject car, params GameObject[] triggers)
 	{
 		WheelCollider[] wheels = car.GetComponentsInChildren<WheelCollider>();
 		float brake = wheels[2].brakeTorque + wheels[3].brakeTorque;
@@ -197,9 +197,9 @@ public static class Program
 		car.rigidbody.velocity = new Vector3(0, 0, Math.Max(0, car.rigidbody.velocity.z + push / 100 * Time.deltaTime));
 		float before = car.transform.position.z;
 		car.transform.position += car.rigidbody.velocity * Time.deltaTime;
-		foreach (GameObject passed in new[] { trigger, trigger1 })
+		foreach (GameObject passed in triggers)
 		{
-			if (passed && before < passed.transform.position.z && car.transform.position.z >= passed.transform.position.z)
+			if (before < passed.transform.position.z && car.transform.position.z >= passed.transform.position.z)
 			{
 				passed.SendMessage("OnTriggerEnter", car.GetComponent<Collider>());
 				passed.SendMessage("OnTriggerExit", car.GetComponent<Collider>());
