@@ -21,6 +21,9 @@ namespace UnityEngine
 
 		private static int frames;
 
+		/// <summary>The time in seconds, as the routines' waits are measured.</summary>
+		private static double now { get { return frames / 60.0; } }
+
 		private class Routine
 		{
 			public MonoBehaviour owner;
@@ -67,7 +70,7 @@ namespace UnityEngine
 			{
 				if (!routine.owner)
 					routines.Remove(routine);
-				else if (routine.resumeAt <= frames / 60.0 + 1e-6)
+				else if (routine.resumeAt <= now + 1e-6)
 					Step(routine);
 			}
 		}
@@ -124,7 +127,7 @@ namespace UnityEngine
 				return;
 			}
 			WaitForSeconds wait = routine.steps.Current as WaitForSeconds;
-			routine.resumeAt = frames / 60.0 + (wait == null ? 0 : wait.seconds);
+			routine.resumeAt = now + (wait == null ? 0 : wait.seconds);
 		}
 	}
 
