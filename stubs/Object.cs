@@ -189,14 +189,14 @@ namespace UnityEngine
 
 		public Vector3 position { get; set; }
 
-		/// <summary>Stored normalised, each component divided by the length, as the engine does.</summary>
+		/// <summary>Stored normalised, each component divided by the length (identity when it is 0), as the engine does.</summary>
 		public Quaternion rotation
 		{
 			get { return stored; }
 			set
 			{
 				float length = (float)Math.Sqrt(value.x * value.x + value.y * value.y + value.z * value.z + value.w * value.w);
-				stored = new Quaternion(value.x / length, value.y / length, value.z / length, value.w / length);
+				stored = length == 0 ? Quaternion.identity : new Quaternion(value.x / length, value.y / length, value.z / length, value.w / length);
 			}
 		}
 
