@@ -35,7 +35,10 @@ public class carAnd : MonoBehaviour
 		// Records torque and steering from before this frame's input.
 		valuee = rl.motorTorque;
 		valuee1 = fl.steerAngle;
-		// Each touch overwrites the one before, so with several fingers only the last one decides.
+		// Each touch overwrites the one before, so with several fingers only the last one decides;
+		// with none, the drive is off.
+		rl.motorTorque = 0;
+		rr.motorTorque = 0;
 		foreach (Touch touch in Input.touches)
 		{
 			if (gas.guiTexture.HitTest(touch.position))
@@ -54,7 +57,10 @@ public class carAnd : MonoBehaviour
 				rr.brakeTorque = 30;
 			}
 		}
-		// The right-steer loop runs last and only steers right, so a left steer above stands.
+		// The right-steer loop runs last and only steers right, so a left steer above stands; with
+		// no touch the wheels are straight.
+		fl.steerAngle = 0;
+		fr.steerAngle = 0;
 		foreach (Touch touch in Input.touches)
 		{
 			if (sterL.guiTexture.HitTest(touch.position))

@@ -32,9 +32,15 @@ public class TouchSteerTests
 		Engine.Frame();
 		Assert.Equal((30f, 0f), (control.rr.motorTorque, control.rl.brakeTorque));
 		Assert.Contains("Jari dikesan", output.ToString());
+		Input.SetTouches();
+		Engine.Frame();
+		Assert.Equal(0f, control.rl.motorTorque);
 		Input.SetTouches(Touching(control.sterL, TouchPhase.Began));
 		Engine.Frame();
 		Assert.Equal((-35f, -35f), (control.fl.steerAngle, control.fr.steerAngle));
+		Input.SetTouches();
+		Engine.Frame();
+		Assert.Equal((0f, 0f), (control.fl.steerAngle, control.fr.steerAngle));
 		Input.SetTouches(Touching(control.sterR, TouchPhase.Began));
 		Engine.Frame();
 		Assert.Equal((35f, 35f), (control.fl.steerAngle, control.fr.steerAngle));
