@@ -147,12 +147,14 @@ public class newEngine : MonoBehaviour
 			this.rl.brakeTorque = 100f;
 			this.rr.brakeTorque = 100f;
 		}
-		// This block runs after the Jump check, so when "up" is not held it overrides the brake to
-		// a third of gear torque.
+		// When "up" is not held and "Jump" is not braking, the brake is a third of gear torque.
 		if (!Input.GetKey("up"))
 		{
-			this.rl.brakeTorque = this.curTorque[this.curGear] / 3f;
-			this.rr.brakeTorque = this.curTorque[this.curGear] / 3f;
+			if (!Input.GetButton("Jump"))
+			{
+				this.rl.brakeTorque = this.curTorque[this.curGear] / 3f;
+				this.rr.brakeTorque = this.curTorque[this.curGear] / 3f;
+			}
 			// Sound eases toward 1 when coasting and toward 2 while accelerating, 0.01 per frame.
 			if ((double)this.sound >= 1)
 			{

@@ -33,9 +33,10 @@ public class KeyboardCarTests
 		Engine.Frame();
 		Assert.Equal((1, 224f), (keys.curGear, keys.rr.motorTorque));
 		Input.SetKey("Jump", true);
+		Input.SetKey("up", false);
 		Engine.Frame();
 		Assert.Equal(100f, keys.rl.brakeTorque);
-		Input.SetKey("up", false);
+		Input.SetKey("Jump", false);
 		keys.rigidbody.velocity = new Vector3(0, 0, 11);
 		Engine.Frame();
 		Assert.Equal((0f, 448f / 3), (keys.rl.motorTorque, keys.rr.brakeTorque));
