@@ -167,8 +167,9 @@ ratioAmount = amount/maxAmount;
 	if(greenLight.light.enabled == sss)
 	{
 		gas = true;
-		// Started every frame while the light is on, so many of these run at once; each one lowers
-		// amount by 0.1 five seconds later, but only while amount is above 0.53.
+		// Started once, on the first frame the light is on while the pedal is still shown; it
+		// lowers amount by 0.1 five seconds later, but only while amount is above 0.53.
+		if(ShowGUI1 == sss)
 		StartCoroutine(low());
 		ShowGUI1 = false;
 	}

@@ -181,11 +181,12 @@ public class guit1 : MonoBehaviour {
 		// pitch and the HUD needle.
 		ratioAmount = (amount/maxAmount);
     	
-		// This runs every frame while the light is on, so a new low coroutine starts each frame
-		// and each one may lower amount after 5 seconds.
+		// This runs every frame while the light is on; low starts only on the first, while the
+		// pedal is still shown, so amount is lowered once, 5 seconds after the launch.
 		if(greenLight.light.enabled == true)
 		{
 			gas = true;
+			if(ShowGUI1 == true)
 			StartCoroutine("low");
 			ShowGUI1 = false;
 		}

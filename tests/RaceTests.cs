@@ -81,6 +81,8 @@ public class RaceTests
 		Assert.Equal(new[] { "2", "11" }, GUI.texts);
 		Tap(drive.gearDown);
 		Assert.Equal(1, drive.curGear);
+		Engine.Run(5);
+		Assert.Equal(1.85f, drive.rl.forwardFriction.stiffness, 3);
 	}
 
 	[Fact]
@@ -159,5 +161,7 @@ public class RaceTests
 		drive.rigidbody.velocity = new Vector3(0, 0, 15);
 		Engine.Frame();
 		Assert.Equal((0f, 30f), (drive.rr.motorTorque, drive.rl.brakeTorque));
+		Engine.Run(5);
+		Assert.Equal(1.95f, drive.rr.forwardFriction.stiffness, 3);
 	}
 }
