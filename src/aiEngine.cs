@@ -17,6 +17,7 @@ public class AiEngine : UnityEngine.MonoBehaviour
     public UnityEngine.WheelCollider fl;
     public float sent;
     public bool gas;
+    public bool sounding;
     public UnityEngine.WheelCollider rl;
     public UnityEngine.WheelCollider rr;
     public float speed;
@@ -85,8 +86,10 @@ public class AiEngine : UnityEngine.MonoBehaviour
             this.rr.brakeTorque = 50f;
         }
         this.Gear();
-        // A new sound coroutine starts every frame, so clips overlap.
-        this.StartCoroutine_Auto(this.engineSound());
+        // A new sound coroutine starts only once the one before has played its clips.
+        if (!this.sounding) {
+            this.StartCoroutine_Auto(this.engineSound());
+        }
         this.topSpeed();
     }
     public virtual void Gear () 
@@ -101,6 +104,7 @@ public class AiEngine : UnityEngine.MonoBehaviour
     }
     public virtual System.Collections.IEnumerator engineSound () 
 	{
+        this.sounding = true;
         // Pitch is 1 + i while i is at most 2; above that it is fixed at 2.
         if (!(this.i > 2)) {
             this.enginePart.audio.pitch = 1f + this.i;
@@ -112,6 +116,7 @@ public class AiEngine : UnityEngine.MonoBehaviour
         this.enginePart.audio.PlayOneShot(this.sound1, this.sound1.length);
         yield return new UnityEngine.WaitForSeconds(this.sound.length);
         this.enginePart.audio.PlayOneShot(this.sound2, this.sound2.length);
+        this.sounding = false;
     }
     /// <summary>
     /// Example: multi 4480 with gear value 1120 gives a limit of 4. In gear 0 the limit is 0, so

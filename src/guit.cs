@@ -13,6 +13,7 @@ public class guit : MonoBehaviour {
 	private float ratioZom = 0.5f;
 	public Camera cam; 
 	private bool broke;
+	private bool sounding;
 private float i;
 public WheelCollider rl;
 public WheelCollider rr;
@@ -250,6 +251,7 @@ WheelFrictionCurve tt = rr.forwardFriction;
 				topSpeed();
 				
 				
+				if(sounding == false)
 				StartCoroutine(engineSound());
 				
 				cmera();
@@ -402,10 +404,11 @@ var sss = true;
 
 
 	public virtual IEnumerator engineSound () {
+		sounding = true;
 	
 	
-		// Started every frame, so one-shots stack. The fast branch waits for the length of the
-		// engine clip, not engine1, before playing engine2.
+		// Started again only once its clips have played, so one-shots do not stack. The fast
+		// branch waits for the length of the engine clip, not engine1, before playing engine2.
 		if(skrg <= 10)
 			{
 			enginePart.audio.PlayOneShot(engine,engine.length);
@@ -424,6 +427,7 @@ var sss = true;
 		enginePart.audio.pitch = engineIdle + skrg/topEachTorque - change; 
 		else
 		enginePart.audio.pitch = engineIdle + ratioAmount*1;
+		sounding = false;
 		
 		
 	}

@@ -95,6 +95,7 @@ public class guit1 : MonoBehaviour {
 	
 	public Light greenLight;
 	bool tire = false;
+	bool sounding = false;
 	
 	
 	float amount = 0;
@@ -264,8 +265,9 @@ public class guit1 : MonoBehaviour {
 		GearrDown();
 		topSpeed();
 		
-		// Both coroutines are started every frame, so sounds overlap and the broken check runs
-		// once per frame.
+		// engineSound starts again only once its clips have played; engineBroken is started
+		// every frame, so the broken check runs once per frame.
+		if(sounding == false)
 		StartCoroutine("engineSound");
 		cmera();
 		StartCoroutine("engineBroken");
@@ -452,6 +454,7 @@ public class guit1 : MonoBehaviour {
    
     //  engine sound
     public virtual IEnumerator engineSound (){
+		sounding = true;
     
 		 if (skrg <= 10) {
 			enginePart.audio.PlayOneShot(engine , engine.length);
@@ -478,6 +481,7 @@ public class guit1 : MonoBehaviour {
 			   enginePart.audio.pitch = (engineIdle + skrg / topEachTorque - change);
 
 			}
+			sounding = false;
 	}
 	
 	//  top speed limiter

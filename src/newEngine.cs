@@ -28,6 +28,8 @@ public class newEngine : MonoBehaviour
 
 	public bool first;
 
+	public bool sounding;
+
 	public GUIText gu;
 
 	public GUIText gu1;
@@ -124,8 +126,11 @@ public class newEngine : MonoBehaviour
 		this.topSpeed();
 		this.Gear();
 		this.cmera();
-		// A new coroutine starts every frame, so several engine-sound sequences overlap.
-		this.StartCoroutine(this.engineSound());
+		// The engine-sound sequence starts again only once the one before has played.
+		if (!this.sounding)
+		{
+			this.StartCoroutine(this.engineSound());
+		}
 		// Above the current gear's top speed the drive torque is cut to zero instead of clamped.
 		if ((double)this.skrg <= (double)this.topEachTorque)
 		{
@@ -247,6 +252,7 @@ public class newEngine : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator engineSound()
 	{
+		this.sounding = true;
 		((Component)this.enginePart).audio.panLevel = 1f;
 		this.g1 = true;
 		this.g2 = false;
@@ -288,6 +294,7 @@ public class newEngine : MonoBehaviour
 		{
 			((Component)this.enginePart).audio.pitch = this.engineIdle + this.skrg / this.topEachTorque;
 		}
+		this.sounding = false;
 	}
 
 	public virtual void cmera()

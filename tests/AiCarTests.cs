@@ -11,12 +11,15 @@ public class AiCarTests
 		Light green = Part<Light>("green", null);
 		green.enabled = false;
 		AiEngine engine = AiCar(green);
+		engine.sound.length = 1;
 		Engine.Frame();
 		// Held with gear[0] against the brake; gear 0's cap is 0, so it has already shifted to 1.
 		Assert.Equal((600f, 50f, 1), (engine.rl.motorTorque, engine.rr.brakeTorque, engine.curGear));
+		float pitch = engine.enginePart.audio.pitch;
 		green.enabled = true;
 		Engine.Frame();
-		Assert.Equal((448f, 0f), (engine.rr.motorTorque, engine.rl.brakeTorque));
+		// i rises as it drives, but the engine clip begun a frame ago plays on at its pitch.
+		Assert.Equal((448f, 0f, pitch), (engine.rr.motorTorque, engine.rl.brakeTorque, engine.enginePart.audio.pitch));
 		engine.rigidbody.velocity = new Vector3(0, 0, 4480f / 448);
 		Engine.Frame();
 		Assert.Equal(2, engine.curGear);
