@@ -114,7 +114,7 @@ public class AiEngine : UnityEngine.MonoBehaviour
         this.enginePart.audio.PlayOneShot(this.sound, this.sound.length);
         yield return new UnityEngine.WaitForSeconds(this.sound.length);
         this.enginePart.audio.PlayOneShot(this.sound1, this.sound1.length);
-        yield return new UnityEngine.WaitForSeconds(this.sound.length);
+        yield return new UnityEngine.WaitForSeconds(this.sound1.length);
         this.enginePart.audio.PlayOneShot(this.sound2, this.sound2.length);
         this.sounding = false;
     }

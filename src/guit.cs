@@ -407,8 +407,8 @@ var sss = true;
 		sounding = true;
 	
 	
-		// Started again only once its clips have played, so one-shots do not stack. The fast
-		// branch waits for the length of the engine clip, not engine1, before playing engine2.
+		// Started again only once its clips have played, so one-shots do not stack. Each wait
+		// lasts as long as the clip just played.
 		if(skrg <= 10)
 			{
 			enginePart.audio.PlayOneShot(engine,engine.length);
@@ -417,7 +417,7 @@ var sss = true;
 			else
 			{
 			enginePart.audio.PlayOneShot(engine1,engine1.length);
-			yield return new WaitForSeconds(engine.length);
+			yield return new WaitForSeconds(engine1.length);
 			enginePart.audio.PlayOneShot(engine2,engine2.length);
 			}
 			

@@ -463,9 +463,8 @@ public class guit1 : MonoBehaviour {
 		}
 		else {
 			enginePart.audio.PlayOneShot(engine1 , engine1.length);
-			// The wait uses engine's length even in this branch, which plays engine1 and then
-			// engine2.
-			yield return new WaitForSeconds(engine.length);
+			// engine2 follows once engine1 has played.
+			yield return new WaitForSeconds(engine1.length);
 		
 
 			enginePart.audio.PlayOneShot(engine2 , engine2.length);

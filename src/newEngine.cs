@@ -258,14 +258,13 @@ public class newEngine : MonoBehaviour
 		this.g2 = false;
 		this.g3 = false;
 		((Component)this.enginePart).audio.PlayOneShot(this.engine, this.engine.length);
-		// The second wait uses engine.length, not engine1.length, so the gap matches the first
-		// clip.
+		// Each wait lasts as long as the clip just played.
 		yield return new WaitForSeconds(this.engine.length);
 		this.g2 = true;
 		this.g1 = false;
 		this.g3 = false;
 		((Component)this.enginePart).audio.PlayOneShot(this.engine1, this.engine1.length);
-		yield return new WaitForSeconds(this.engine.length);
+		yield return new WaitForSeconds(this.engine1.length);
 		this.g3 = true;
 		this.g1 = false;
 		this.g2 = false;
