@@ -332,8 +332,7 @@ var sss = true;
 					
 					
 					// Above 5 speed units a shift briefly drops engine pitch by 0.5 and narrows
-					// the field of view by 1.5. change goes back to 0 once no touch is held, but
-					// change1 is never reset.
+					// the field of view by 1.5. Both go back to 0 once no touch is held.
 					if(skrg > 5)
 					{
 					change = 0.5f;
@@ -354,6 +353,7 @@ var sss = true;
 					gearUpP.guiTexture.enabled = false;
 					g1 = gearUp;
 					change = 0;
+					change1 = 0;
 		}
 }
 
@@ -399,6 +399,7 @@ var sss = true;
 			gearDown.guiTexture.enabled = true;
 			g2 = gearDown;
 			change = 0;
+			change1 = 0;
 		}
 }
 
@@ -556,9 +557,9 @@ GUI.Label( new Rect(Screen.width-690,Screen.height-100,256,256), display,style1)
 	
 	float vel = gameObject.rigidbody.velocity.magnitude;
 			
-		// Once the field of view passes 120 it is no longer updated and stays where it is. Below
-		// that it is 60 plus half the speed, so 40 units of speed gives 80.
-		if(cam.fieldOfView <= 120)
+		// A field of view past 120 is not set, so it stays at the last one up to 120. Below that
+		// it is 60 plus half the speed, so 40 units of speed gives 80.
+		if(60 + ratioZom*vel - change1 <= 120)
 		cam.fieldOfView = 60 + ratioZom*vel - change1;
 		
 	}

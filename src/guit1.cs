@@ -393,8 +393,9 @@ public class guit1 : MonoBehaviour {
                 g1 = gearUp;
                 
                 // With no touch this frame, the button goes back to its unpressed texture and the
-                // shift pitch drop is cleared.
+                // shift's pitch drop and view narrowing are cleared.
                 change = 0;
+                change1 = 0;
 		}
 
        
@@ -448,6 +449,7 @@ public class guit1 : MonoBehaviour {
                 g2 = gearDown;
                 
                 change = 0;
+                change1 = 0;
 		}
     }
     
@@ -596,10 +598,10 @@ public class guit1 : MonoBehaviour {
         //take the camrea to go forward n-orother
     public virtual void  cmera (){
         float spd = gameObject.rigidbody.velocity.magnitude;
-        // Once the view passes 120 it is no longer updated and stays where it is.
-        if(cam.fieldOfView <= 120)
+        // A view past 120 is not set, so it stays at the last one up to 120.
+        if(60  + ratioZom * spd - change1 <= 120)
         {
-        // Field of view widens by half the speed; change1 stays at 1.5 once a shift sets it.
+        // Field of view widens by half the speed; change1 narrows it while a shift's touch is held.
         cam.fieldOfView = 60  + ratioZom * spd - change1;
         }
     }

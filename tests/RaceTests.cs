@@ -75,9 +75,13 @@ public class RaceTests
 		drive.rigidbody.velocity = new Vector3(0, 0, 11);
 		Engine.Frame();
 		Assert.Equal((0f, 30f, 65.5f), (drive.rr.motorTorque, drive.rl.brakeTorque, drive.cam.fieldOfView));
-		Tap(drive.gearUp);
+		Input.SetTouches(Touching(drive.gearUp, TouchPhase.Began));
+		Engine.Frame();
+		Assert.Equal(64f, drive.cam.fieldOfView);
+		Input.SetTouches();
+		Engine.Frame();
 		Assert.Same(drive.brakeR1, drive.BraR.renderer.material);
-		Assert.Equal((2, 320f, 64f), (drive.curGear, drive.rl.motorTorque, drive.cam.fieldOfView));
+		Assert.Equal((2, 320f, 65.5f), (drive.curGear, drive.rl.motorTorque, drive.cam.fieldOfView));
 		Assert.Equal(new[] { "2", "11" }, GUI.texts);
 		Tap(drive.gearDown);
 		Assert.Equal(1, drive.curGear);
@@ -162,7 +166,7 @@ public class RaceTests
 		Assert.Equal((448f, false), (drive.rl.motorTorque, drive.padelGas.enabled));
 		drive.rigidbody.velocity = new Vector3(0, 0, 11);
 		Tap(drive.gearUp);
-		Assert.Equal((2, 64f), (drive.curGear, drive.cam.fieldOfView));
+		Assert.Equal((2, 65.5f), (drive.curGear, drive.cam.fieldOfView));
 		Assert.Same(drive.brakeL1, drive.BraL.renderer.material);
 		Assert.Equal(new[] { "2", "11" }, GUI.texts);
 		drive.rigidbody.velocity = new Vector3(0, 0, 15);
