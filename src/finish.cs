@@ -32,10 +32,8 @@ public class finish : MonoBehaviour {
 	
     
     
-	public finish()
+	public virtual void Awake()
 	{
-		 // This reads Screen in the constructor, which Unity may run off the main thread or in the
-		 // editor.
 		 tgk = Screen.height;
 	}
 	

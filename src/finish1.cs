@@ -31,9 +31,9 @@ public class finish1 : MonoBehaviour {
     
     
 	/// <summary>
-	/// The screen height is read in the constructor, and tgk is never read here.
+	/// The screen height is read on load, and tgk is never read here.
 	/// </summary>
-	public finish1()
+	public virtual void Awake()
 	{
 		 tgk = Screen.height;
 	}
