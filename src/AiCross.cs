@@ -37,7 +37,7 @@ public class AiCross : MonoBehaviour {
         disStop1.text = masaa + " . " + masaa1 + "s" ;
         
         // The timer starts once pL is lit; after that mula stays true until a trigger clears it.
-        if(pL.light.enabled == terms)
+        if(pL.light.enabled == terms && AIlight.light.enabled == false)
         {
         	mula = true;
         }

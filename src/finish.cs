@@ -54,7 +54,7 @@ public class finish : MonoBehaviour {
 			}
 		}
 		
-		 if(pL.light.enabled == terms)
+		 if(pL.light.enabled == terms && show == false)
 		{
 			 mula = true;
 		 }

@@ -55,7 +55,7 @@ public class finish1 : MonoBehaviour {
 			}
 		}
 		
-		 if(pL.light.enabled == terms)
+		 if(pL.light.enabled == terms && show == false)
 		{
 			 mula = true;
 		 }

@@ -32,8 +32,6 @@ public class FinishTests
 			Assert.Equal((125, 125), ((int)line.stopWatch, aiLine.stopWatch));
 			Assert.Equal(("2 . 4s", "2 . 4s"), ((string)line.disStop.text, aiLine.disStop1.text));
 			Assert.Equal(resultOverlay, GUI.texts.Contains("TIME : 2 . 5 s"));
-			// The lights go out before either car crosses, as they do 5 s after the green light.
-			green.enabled = false;
 			GameObject first = playerFirst ? (GameObject)line.gameObject : aiLine.gameObject;
 			GameObject second = playerFirst ? aiLine.gameObject : (GameObject)line.gameObject;
 			first.SendMessage("OnTriggerEnter", new GameObject("car").AddComponent<Collider>());
