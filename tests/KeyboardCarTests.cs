@@ -47,14 +47,9 @@ public class KeyboardCarTests
 		Engine.Frame();
 		Assert.Equal((0.5f * 448, Color.yellow, keys.idle), (keys.rr.motorTorque, keys.gu.color, keys.top.texture));
 		Assert.Contains(keys.idle, GUI.textures);
-		// One engine-sound sequence at a time: the pitch it set holds while the next one plays.
+		// Its own engine source, apart from the one the touch car sets.
 		keys.enginePart = Part<AudioSource>("engine", null).transform;
-		keys.engine.length = 1;
-		Engine.Run(2.5f);
-		float pitch = keys.enginePart.audio.pitch;
-		keys.rigidbody.velocity = new Vector3(0, 0, 5);
-		Engine.Frame();
-		Assert.Equal(pitch, keys.enginePart.audio.pitch);
+		RaceTests.PitchHoldsWhileTheNextSoundPlays(keys.engine, keys.enginePart, keys.rigidbody);
 	}
 
 	[Fact]

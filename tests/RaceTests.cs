@@ -105,13 +105,19 @@ public class RaceTests
 		for (int tap = 0; tap < 5; tap++)
 			Tap(drive.gearDown);
 		Assert.Equal(0, drive.curGear);
-		// The engine clips play one after another, so the pitch set after one holds while the next plays.
-		drive.engine.length = 1;
+		PitchHoldsWhileTheNextSoundPlays(drive.engine, drive.enginePart, drive.rigidbody);
+	}
+
+	/// <summary>The engine clips play one after another, so the pitch set after one sequence holds
+	/// while the next plays, though the speed changes.</summary>
+	internal static void PitchHoldsWhileTheNextSoundPlays(AudioClip engine, Transform enginePart, Rigidbody car)
+	{
+		engine.length = 1;
 		Engine.Run(2.5f);
-		float pitch = drive.enginePart.audio.pitch;
-		drive.rigidbody.velocity = new Vector3(0, 0, 5);
+		float pitch = enginePart.audio.pitch;
+		car.velocity = new Vector3(0, 0, 5);
 		Engine.Frame();
-		Assert.Equal(pitch, drive.enginePart.audio.pitch);
+		Assert.Equal(pitch, enginePart.audio.pitch);
 	}
 
 	[Fact]
