@@ -269,9 +269,9 @@ public class newEngine : MonoBehaviour
 		this.g1 = false;
 		this.g2 = false;
 		((Component)this.enginePart).audio.PlayOneShot(this.engine2, this.engine2.length);
-		// Near standstill pitch follows the sound value (at most 2 while accelerating); otherwise
-		// it rises with speed relative to the gear's top.
-		if ((double)this.skrg <= 0.5)
+		// Near standstill, or in gear 0 with no top, pitch follows the sound value (at most 2 while
+		// accelerating); otherwise it rises with speed relative to the gear's top.
+		if ((double)this.skrg <= 0.5 || this.topEachTorque == 0f)
 		{
 			if (Input.GetKey("up"))
 			{
