@@ -108,11 +108,8 @@ public class newEngine : MonoBehaviour
 		this.curTotalGear = this.curTorque.Length;
 		Vector3 centerOfMass = this.gameObject.rigidbody.centerOfMass;
 		// Lowering the centre of mass to y = -0.1 keeps the car from tipping in turns.
-		float num = -0.1f;
-		Vector3 vector3 = centerOfMass;
-		vector3.y = num;
-		Vector3 vector31 = vector3;
-		this.gameObject.rigidbody.centerOfMass = vector31;
+		centerOfMass.y = -0.1f;
+		this.gameObject.rigidbody.centerOfMass = centerOfMass;
 	}
 
 	public virtual void Update()
@@ -132,7 +129,7 @@ public class newEngine : MonoBehaviour
 			this.StartCoroutine(this.engineSound());
 		}
 		// Above the current gear's top speed the drive torque is cut to zero instead of clamped.
-		if ((double)this.skrg <= (double)this.topEachTorque)
+		if (this.skrg <= this.topEachTorque)
 		{
 			this.rl.motorTorque = Input.GetAxis("Vertical") * this.curTorque[this.curGear];
 			this.rr.motorTorque = Input.GetAxis("Vertical") * this.curTorque[this.curGear];
@@ -161,12 +158,12 @@ public class newEngine : MonoBehaviour
 				this.rr.brakeTorque = this.curTorque[this.curGear] / 3f;
 			}
 			// Sound eases toward 1 when coasting and toward 2 while accelerating, 0.01 per frame.
-			if ((double)this.sound >= 1)
+			if (this.sound >= 1)
 			{
 				this.sound = this.sound - 0.01f;
 			}
 		}
-		else if ((double)this.sound < 2)
+		else if (this.sound < 2)
 		{
 			this.sound = this.sound + 0.01f;
 		}
@@ -187,121 +184,117 @@ public class newEngine : MonoBehaviour
 				}
 			}
 		}
-		else if ((double)this.curGear < this.curTotalGear - 1)
+		else if (this.curGear < this.curTotalGear - 1)
 		{
 			this.curGear = this.curGear + 1;
 			this.blow.audio.PlayOneShot(this.blowSound, 10f);
 			// Shifting up past gear 1 drops pitch by 0.5 to mimic revs falling.
 			if (this.curGear > 1)
 			{
-				float single = this.sound;
-				float single1 = 0.5f;
-				this.sound = single - single1;
+				this.sound = this.sound - 0.5f;
 			}
 		}
 	}
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
-		int num = (int)this.skrg;
-		string str = null;
-		GUIStyle gUIStyle = null;
-		str = this.curGear.ToString();
-		this.meter = num.ToString();
+		int speed = (int)this.skrg;
+		string gear = this.curGear.ToString();
+		GUIStyle textStyle;
+		this.meter = speed.ToString();
 		// cos is set below from this frame's speed, so the style chosen here lags by one frame.
-		if (this.cos != flag)
+		if (!this.cos)
 		{
-			gUIStyle = this.style;
+			textStyle = this.style;
 		}
 		else
 		{
-			gUIStyle = this.style1;
+			textStyle = this.style1;
 		}
-		GUI.DrawTexture(new Rect((float)(Screen.width - 150), (float)(Screen.height - 119), 150f, 150f), this.meterHud);
-		GUI.Label(new Rect((float)(Screen.width - 140), (float)(Screen.height - 60), 100f, 100f), this.meter + "km/h", gUIStyle);
-		GUI.DrawTexture(new Rect((float)(Screen.width - 250), (float)(Screen.height - 119), 100f, 100f), this.gearHud);
-		GUI.Label(new Rect((float)(Screen.width - 215), (float)(Screen.height - 80), 100f, 100f), str, gUIStyle);
-		GUI.Label(new Rect((float)(Screen.width - 700), (float)(Screen.height - 90), 100f, 100f), "Press Caps Lock to shift up gear");
-		GUI.Label(new Rect((float)(Screen.width / 2), (float)(Screen.height - 90), 100f, 100f), "Press Left Ctrl to shift down gear");
+		GUI.DrawTexture(new Rect(Screen.width - 150, Screen.height - 119, 150f, 150f), this.meterHud);
+		GUI.Label(new Rect(Screen.width - 140, Screen.height - 60, 100f, 100f), this.meter + "km/h", textStyle);
+		GUI.DrawTexture(new Rect(Screen.width - 250, Screen.height - 119, 100f, 100f), this.gearHud);
+		GUI.Label(new Rect(Screen.width - 215, Screen.height - 80, 100f, 100f), gear, textStyle);
+		GUI.Label(new Rect(Screen.width - 700, Screen.height - 90, 100f, 100f), "Press Caps Lock to shift up gear");
+		GUI.Label(new Rect(Screen.width / 2, Screen.height - 90, 100f, 100f), "Press Left Ctrl to shift down gear");
 		// Below the gear's top speed the idle icon shows; at or above it the max icon and red text
 		// show.
-		if ((double)this.skrg < (double)this.topEachTorque)
+		if (this.skrg < this.topEachTorque)
 		{
-			GUI.DrawTexture(new Rect((float)(Screen.width - 200), (float)(Screen.height - 119), 30f, 30f), this.idle);
+			GUI.DrawTexture(new Rect(Screen.width - 200, Screen.height - 119, 30f, 30f), this.idle);
 			this.cos = false;
 		}
 		else
 		{
-			GUI.DrawTexture(new Rect((float)(Screen.width - 200), (float)(Screen.height - 119), 30f, 30f), this.max);
+			GUI.DrawTexture(new Rect(Screen.width - 200, Screen.height - 119, 30f, 30f), this.max);
 			this.cos = true;
 		}
-		if ((double)this.skrg < (double)this.topEachTorque)
+		if (this.skrg < this.topEachTorque)
 		{
-			((Component)this.top).guiTexture.texture = this.idle;
-			((Component)this.gu).guiText.color = Color.yellow;
-			((Component)this.gu1).guiText.color = Color.yellow;
+			this.top.guiTexture.texture = this.idle;
+			this.gu.guiText.color = Color.yellow;
+			this.gu1.guiText.color = Color.yellow;
 		}
 		else
 		{
-			((Component)this.top).guiTexture.texture = this.max;
-			((Component)this.gu).guiText.color = Color.red;
-			((Component)this.gu1).guiText.color = Color.red;
+			this.top.guiTexture.texture = this.max;
+			this.gu.guiText.color = Color.red;
+			this.gu1.guiText.color = Color.red;
 		}
 	}
 
 	public virtual System.Collections.IEnumerator engineSound()
 	{
 		this.sounding = true;
-		((Component)this.enginePart).audio.panLevel = 1f;
+		this.enginePart.audio.panLevel = 1f;
 		this.g1 = true;
 		this.g2 = false;
 		this.g3 = false;
-		((Component)this.enginePart).audio.PlayOneShot(this.engine, this.engine.length);
+		this.enginePart.audio.PlayOneShot(this.engine, this.engine.length);
 		// Each wait lasts as long as the clip just played.
 		yield return new WaitForSeconds(this.engine.length);
 		this.g2 = true;
 		this.g1 = false;
 		this.g3 = false;
-		((Component)this.enginePart).audio.PlayOneShot(this.engine1, this.engine1.length);
+		this.enginePart.audio.PlayOneShot(this.engine1, this.engine1.length);
 		yield return new WaitForSeconds(this.engine1.length);
 		this.g3 = true;
 		this.g1 = false;
 		this.g2 = false;
-		((Component)this.enginePart).audio.PlayOneShot(this.engine2, this.engine2.length);
+		this.enginePart.audio.PlayOneShot(this.engine2, this.engine2.length);
 		// Near standstill, or in gear 0 with no top, pitch follows the sound value (at most 2 while
 		// accelerating); otherwise it rises with speed relative to the gear's top.
-		if ((double)this.skrg <= 0.5 || this.topEachTorque == 0f)
+		if (this.skrg <= 0.5f || this.topEachTorque == 0f)
 		{
 			if (Input.GetKey("up"))
 			{
-				if ((double)this.sound < 2)
+				if (this.sound < 2)
 				{
-					((Component)this.enginePart).audio.pitch = this.sound;
+					this.enginePart.audio.pitch = this.sound;
 				}
 				else
 				{
-					((Component)this.enginePart).audio.pitch = 2f;
+					this.enginePart.audio.pitch = 2f;
 				}
 			}
 			else
 			{
-				((Component)this.enginePart).audio.pitch = this.sound;
+				this.enginePart.audio.pitch = this.sound;
 			}
 		}
 		else
 		{
-			((Component)this.enginePart).audio.pitch = this.engineIdle + this.skrg / this.topEachTorque;
+			this.enginePart.audio.pitch = this.engineIdle + this.skrg / this.topEachTorque;
 		}
 		this.sounding = false;
 	}
 
 	public virtual void cmera()
 	{
-		float single = this.gameObject.rigidbody.velocity.magnitude;
+		float speed = this.gameObject.rigidbody.velocity.magnitude;
 		// FOV grows 1.5 degrees per unit of speed from 60, applied to both cameras.
-		this.cam.fieldOfView = this.defaultFov + this.ratioZom * single;
-		this.cam1.fieldOfView = this.defaultFov + this.ratioZom * single;
+		this.cam.fieldOfView = this.defaultFov + this.ratioZom * speed;
+		this.cam1.fieldOfView = this.defaultFov + this.ratioZom * speed;
 	}
 
 	public virtual void topSpeed()
