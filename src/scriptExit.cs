@@ -22,13 +22,10 @@ public class scriptExit : MonoBehaviour
 	public virtual void Start()
 	{
 		// Places the button's left edge 1000 pixels left of screen centre.
-		int num = Screen.width / 2 - 1000;
-		Rect pixelInset = ((Component)this).guiTexture.pixelInset;
-		float single = (float)num;
-		Rect rect = pixelInset;
-		rect.x = single;
-		Rect rect1 = rect;
-		((Component)this).guiTexture.pixelInset = rect1;
+		int exitX = Screen.width / 2 - 1000;
+		Rect pixelInset = this.guiTexture.pixelInset;
+		pixelInset.x = exitX;
+		this.guiTexture.pixelInset = pixelInset;
 		scriptExit.ShowGUI = true;
 	}
 
@@ -36,11 +33,11 @@ public class scriptExit : MonoBehaviour
 	{
 		if (!scriptExit.ShowGUI)
 		{
-			((Behaviour)((Component)this).guiTexture).enabled = false;
+			this.guiTexture.enabled = false;
 		}
 		else
 		{
-			((Behaviour)((Component)this).guiTexture).enabled = true;
+			this.guiTexture.enabled = true;
 		}
 		// Only touches that begin on the button quit; held or moving touches are ignored.
 		if (scriptExit.ShowGUI && Input.touchCount > 0)
@@ -48,7 +45,7 @@ public class scriptExit : MonoBehaviour
 			for (int i = 0; i < Input.touchCount; i++)
 			{
 				Touch touch = Input.GetTouch(i);
-				if (touch.phase == TouchPhase.Began && ((GUITexture)((Component)this).guiTexture).HitTest((Vector3)touch.position))
+				if (touch.phase == TouchPhase.Began && this.guiTexture.HitTest(touch.position))
 				{
 					Application.Quit();
 				}

@@ -44,33 +44,33 @@ public class startLunch : MonoBehaviour
 	/// </summary>
 	public virtual System.Collections.IEnumerator Start()
 	{
-		((Component)this.lamp).renderer.material = this.mat;
-		((Behaviour)((Component)this.cahaya).light).enabled = true;
+		this.lamp.renderer.material = this.mat;
+		this.cahaya.light.enabled = true;
 		yield return new WaitForSeconds(5f);
-		((Component)this.lamp1).renderer.material = this.mat;
-		((Behaviour)((Component)this.cahaya1).light).enabled = true;
+		this.lamp1.renderer.material = this.mat;
+		this.cahaya1.light.enabled = true;
 		yield return new WaitForSeconds(1f);
-		((Component)this.lamp2).renderer.material = this.mat;
-		((Behaviour)((Component)this.cahaya2).light).enabled = true;
+		this.lamp2.renderer.material = this.mat;
+		this.cahaya2.light.enabled = true;
 		yield return new WaitForSeconds(1f);
-		((Component)this.lamp3).renderer.material = this.mat;
-		((Behaviour)((Component)this.cahaya3).light).enabled = true;
+		this.lamp3.renderer.material = this.mat;
+		this.cahaya3.light.enabled = true;
 		yield return new WaitForSeconds(1f);
-		((Component)this.lamp4).renderer.material = this.mat1;
-		((Behaviour)((Component)this.cahaya4).light).enabled = true;
+		this.lamp4.renderer.material = this.mat1;
+		this.cahaya4.light.enabled = true;
 		// After a 5 s hold every lamp goes dark and gets its original material back, the last one
 		// matOri1.
 		yield return new WaitForSeconds(5f);
-		((Component)this.lamp).renderer.material = this.matOri;
-		((Behaviour)((Component)this.cahaya).light).enabled = false;
-		((Component)this.lamp1).renderer.material = this.matOri;
-		((Behaviour)((Component)this.cahaya1).light).enabled = false;
-		((Component)this.lamp2).renderer.material = this.matOri;
-		((Behaviour)((Component)this.cahaya2).light).enabled = false;
-		((Component)this.lamp3).renderer.material = this.matOri;
-		((Behaviour)((Component)this.cahaya3).light).enabled = false;
-		((Component)this.lamp4).renderer.material = this.matOri1;
-		((Behaviour)((Component)this.cahaya4).light).enabled = false;
+		this.lamp.renderer.material = this.matOri;
+		this.cahaya.light.enabled = false;
+		this.lamp1.renderer.material = this.matOri;
+		this.cahaya1.light.enabled = false;
+		this.lamp2.renderer.material = this.matOri;
+		this.cahaya2.light.enabled = false;
+		this.lamp3.renderer.material = this.matOri;
+		this.cahaya3.light.enabled = false;
+		this.lamp4.renderer.material = this.matOri1;
+		this.cahaya4.light.enabled = false;
 	}
 
 	public virtual void Main()
