@@ -30,8 +30,8 @@ public class AiEngine : UnityEngine.MonoBehaviour
     /// pitch starts at 2.
     /// </summary>
     public AiEngine() {
-        this.multi = (float)4480;
-        this.i = (float)1;
+        this.multi = 4480f;
+        this.i = 1f;
     }
     public virtual void Start () 
 	{
@@ -39,7 +39,7 @@ public class AiEngine : UnityEngine.MonoBehaviour
         centerOfMass.y = -0.1f;
         this.gameObject.rigidbody.centerOfMass = centerOfMass;
         // Gear count; Gear() stops shifting at the last index, gear.Length - 1.
-        this.curTotalGear = ((float)this.gear.Length);
+        this.curTotalGear = this.gear.Length;
     }
 	
 	public virtual void Update () 

@@ -46,9 +46,8 @@ public class camFollowExt : MonoBehaviour
 		// The camera sits dist units behind the car along the damped heading, not the car's exact
 		// heading.
 		transform.position = transform.position - (currentRotation * Vector3.forward * dist);
-		float height = currentHeight;
 		var position = transform.position;
-		position.y = (float) height;
+		position.y = currentHeight;
 		transform.position = position;
 		// Height is set after the offset, so the offset moves only X and Z.
 		transform.LookAt(car);

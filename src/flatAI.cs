@@ -9,7 +9,7 @@ public class flatAI : UnityEngine.MonoBehaviour
 	public int currentPathObj;
 	public float dir;
 	public flatAI() {
-        this.maxSteer = (float)15;
+        this.maxSteer = 15f;
     }
 	public virtual void Start () 
 	{
@@ -22,7 +22,7 @@ public class flatAI : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void GetPath () 
 	{
-		UnityScript.Lang.Array children = ((UnityScript.Lang.Array)((System.Array)(this.pathGroup.GetComponentsInChildren(typeof(UnityEngine.Transform)))));
+		UnityScript.Lang.Array children = (UnityScript.Lang.Array)this.pathGroup.GetComponentsInChildren(typeof(UnityEngine.Transform));
 		this.path = new UnityScript.Lang.Array();
 		foreach (UnityEngine.Transform point in children)
 		{

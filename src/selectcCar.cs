@@ -29,19 +29,19 @@ public class selectcCar : MonoBehaviour
 		// Same screen-size offsets as the menu: assumes at least 1900 by 760 pixels.
 		int leftX = Screen.width - 1900;
 		var leftInsetX = L.guiTexture.pixelInset;
-		leftInsetX.x = (float) leftX;
+		leftInsetX.x = leftX;
 		L.guiTexture.pixelInset = leftInsetX;
 		int leftY = Screen.height - 760;
 		var leftInsetY = L.guiTexture.pixelInset;
-		leftInsetY.y = (float) leftY;
+		leftInsetY.y = leftY;
 		L.guiTexture.pixelInset = leftInsetY;
 		int rightX = Screen.width - 850;
 		var rightInsetX = R.guiTexture.pixelInset;
-		rightInsetX.x = (float) rightX;
+		rightInsetX.x = rightX;
 		R.guiTexture.pixelInset = rightInsetX;
 		int rightY = Screen.height - 760;
 		var rightInsetY = R.guiTexture.pixelInset;
-		rightInsetY.y = (float) rightY;
+		rightInsetY.y = rightY;
 		R.guiTexture.pixelInset = rightInsetY;
 		ShowGUI = true;
 		ShowGUI1 = true;
@@ -51,9 +51,8 @@ public class selectcCar : MonoBehaviour
 	{
 		// Writes rot straight into the quaternion's y without normalising, so the stand's pose
 		// comes from that raw value, not from an angle.
-		float rotation = rot;
 		var localRotation = cylinder.transform.localRotation;
-		localRotation.y = (float) rotation;
+		localRotation.y = rot;
 		cylinder.transform.localRotation = localRotation;
 		Left();
 		Right();

@@ -17,7 +17,7 @@ public class startt : MonoBehaviour
 		// if switched off elsewhere.
 		if (gameObject.camera.enabled == enabledValue)
 		{
-			((startLunch) ready.GetComponent(typeof(startLunch))).enabled = true;
+			ready.GetComponent<startLunch>().enabled = true;
 		}
 	}
 }

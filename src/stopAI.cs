@@ -10,7 +10,7 @@ public class stopAI : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerExit (UnityEngine.Collider Other) 
 	{
-        AiEngine engine = ((AiEngine)(this.AI.GetComponent(typeof(AiEngine))));
+        AiEngine engine = this.AI.GetComponent<AiEngine>();
         engine.enabled = false;
     }
 	public virtual void  Main () 
