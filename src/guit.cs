@@ -84,54 +84,54 @@ private float engineIdle = 1f;
 
 // These offsets are fixed pixel values taken from the screen size; on screens narrower than the
 // offsets, the x position becomes negative.
-int s = Screen.width-1900;
-Rect v = tmb.guiTexture.pixelInset;
-v.x = s;
-tmb.guiTexture.pixelInset = v;
+int tmbX = Screen.width-1900;
+Rect tmbInsetX = tmb.guiTexture.pixelInset;
+tmbInsetX.x = tmbX;
+tmb.guiTexture.pixelInset = tmbInsetX;
 
-int sss = Screen.height-450;
-Rect vv = tmb.guiTexture.pixelInset;
-vv.y = sss;
-tmb.guiTexture.pixelInset = vv;
+int tmbY = Screen.height-450;
+Rect tmbInsetY = tmb.guiTexture.pixelInset;
+tmbInsetY.y = tmbY;
+tmb.guiTexture.pixelInset = tmbInsetY;
 
 g=padelGas;
 g1 = gearUp;
 g2 = gearDown;
 
-int i = Screen.width - 860;
-Rect t = g.guiTexture.pixelInset;
-t.x = i;
-g.guiTexture.pixelInset = t;
+int gasX = Screen.width - 860;
+Rect gasInset = g.guiTexture.pixelInset;
+gasInset.x = gasX;
+g.guiTexture.pixelInset = gasInset;
 
-int h = Screen.width - 860;
-Rect tt = g1.guiTexture.pixelInset;
-tt.x = h;
-g1.guiTexture.pixelInset = tt;
+int gearUpX = Screen.width - 860;
+Rect gearUpInset = g1.guiTexture.pixelInset;
+gearUpInset.x = gearUpX;
+g1.guiTexture.pixelInset = gearUpInset;
 
-int j = Screen.width/2 - 1200;
-Rect ttt = g2.guiTexture.pixelInset;
-ttt.x = j;
-g2.guiTexture.pixelInset = ttt;
+int gearDownX = Screen.width/2 - 1200;
+Rect gearDownInset = g2.guiTexture.pixelInset;
+gearDownInset.x = gearDownX;
+g2.guiTexture.pixelInset = gearDownInset;
 
 
 g=padelGasP;
 g1 = gearUpP;
 g2 = gearDownP;
 
-int k = Screen.width - 860;
-Rect tttt = g.guiTexture.pixelInset;
-tttt.x = k;
-g.guiTexture.pixelInset = tttt;
+int gasPressedX = Screen.width - 860;
+Rect gasPressedInset = g.guiTexture.pixelInset;
+gasPressedInset.x = gasPressedX;
+g.guiTexture.pixelInset = gasPressedInset;
 
-int l = Screen.width - 860;
-Rect ttttt = g1.guiTexture.pixelInset;
-ttttt.x = l;
-g1.guiTexture.pixelInset = ttttt;
+int gearUpPressedX = Screen.width - 860;
+Rect gearUpPressedInset = g1.guiTexture.pixelInset;
+gearUpPressedInset.x = gearUpPressedX;
+g1.guiTexture.pixelInset = gearUpPressedInset;
 
-int m = Screen.width/2 - 1200;
-Rect tttttt = g2.guiTexture.pixelInset;
-tttttt.x = m;
-g2.guiTexture.pixelInset = tttttt;
+int gearDownPressedX = Screen.width/2 - 1200;
+Rect gearDownPressedInset = g2.guiTexture.pixelInset;
+gearDownPressedInset.x = gearDownPressedX;
+g2.guiTexture.pixelInset = gearDownPressedInset;
 
 ShowGUI1 = true;
 ShowGUI2 = true;
@@ -207,15 +207,13 @@ ratioAmount = amount/maxAmount;
 		
 // Grip (forward friction stiffness) follows amount, which was built up by holding gas before the
 // launch.
-float f = amount; 
-WheelFrictionCurve tt = rl.forwardFriction;
-	 tt.stiffness = f;
-	rl.forwardFriction = tt;
+WheelFrictionCurve frictionL = rl.forwardFriction;
+	 frictionL.stiffness = amount;
+	rl.forwardFriction = frictionL;
 	
-float ff = amount;
-WheelFrictionCurve bb = rr.forwardFriction;
-	bb.stiffness = ff;
-	rr.forwardFriction = bb;
+WheelFrictionCurve frictionR = rr.forwardFriction;
+	frictionR.stiffness = amount;
+	rr.forwardFriction = frictionR;
 	}
 	else
 	{
@@ -225,15 +223,13 @@ WheelFrictionCurve bb = rr.forwardFriction;
 		rl.brakeTorque = 30;
 		rr.brakeTorque = 30;
 		
-float o = amount; 
-WheelFrictionCurve t = rl.forwardFriction;
-	 t.stiffness = o;
-	rl.forwardFriction = t;
+WheelFrictionCurve frictionL = rl.forwardFriction;
+	 frictionL.stiffness = amount;
+	rl.forwardFriction = frictionL;
 	
-float oo = amount;
-WheelFrictionCurve tt = rr.forwardFriction;
-	tt.stiffness = oo;
-	rr.forwardFriction = tt;
+WheelFrictionCurve frictionR = rr.forwardFriction;
+	frictionR.stiffness = amount;
+	rr.forwardFriction = frictionR;
 		
 	// Before launch, holding the pedal raises amount by 0.05 a frame until it passes maxAmount (it
 	// can end near 2.05); letting go drops it by 0.1 a frame toward zero, and it can dip a little

@@ -214,16 +214,14 @@ public class guit1 : MonoBehaviour {
 				rr.brakeTorque = 30;
 			}
 ////////////////////////////////putar///////
-			var a = amount;
 	    	// Wheel friction is a struct, so it must be copied, edited and assigned back; the
 	    	// stiffness follows the rev amount built up before launch.
 	    	var forwardFriction = rl.forwardFriction;
-			forwardFriction.stiffness = a ;
+			forwardFriction.stiffness = amount;
 			rl.forwardFriction = forwardFriction;
 			
-			var w = amount;
 			var forwardFriction1 = rr.forwardFriction;
-			forwardFriction1.stiffness = w;
+			forwardFriction1.stiffness = amount;
 			rr.forwardFriction= forwardFriction1;	
 			  
 		}
@@ -234,14 +232,12 @@ public class guit1 : MonoBehaviour {
 		    rl.brakeTorque = 30;
 			rr.brakeTorque = 30;	
 
-			var y = amount;
 			var  forwardFriction2 = rl.forwardFriction;
-			forwardFriction2.stiffness = y ;
+			forwardFriction2.stiffness = amount;
 			rl.forwardFriction= forwardFriction2;
 			
-			var s = amount;
 			var  forwardFriction3 = rr.forwardFriction;
-			forwardFriction3.stiffness = s;
+			forwardFriction3.stiffness = amount;
 			rr.forwardFriction = forwardFriction3;
 
 			// While parked with the pedal held, amount climbs 0.05 per frame up to just over
