@@ -27,13 +27,10 @@ public class AiCross : MonoBehaviour {
 	    // Integer division: the whole count over 60, then the remainder, so 125 counts shows "2 .
 	    // 5s".
 	    float seconds = (stopWatch / 60);
-        float minutes =(stopWatch % 60);
+        float sixtieths =(stopWatch % 60);
          
-        string sec = seconds.ToString();
-        string min = minutes.ToString();
-        
         masaa = seconds.ToString ();
-        masaa1 = minutes.ToString ();
+        masaa1 = sixtieths.ToString ();
         disStop1.text = masaa + " . " + masaa1 + "s" ;
         
         // The timer starts once pL is lit; after that mula stays true until a trigger clears it.

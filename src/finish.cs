@@ -104,25 +104,25 @@ public class finish : MonoBehaviour {
     	   // Integer division: 125 counts give "2 . 5", shown as whole count over 60, then
     	   // remainder.
     	   float seconds = (stopWatch / 60);
-        float minutes =(stopWatch % 60);
+        float sixtieths =(stopWatch % 60);
          
-        string sec = seconds.ToString();
-        string min = minutes.ToString();
+        string secondsText = seconds.ToString();
+        string sixtiethsText = sixtieths.ToString();
         
         masaa = seconds.ToString ();
-        masaa1 = minutes.ToString ();
+        masaa1 = sixtieths.ToString ();
         
     	if(show == terms)
     	{
 	    	// After finishing, a full-screen result overlay replaces the small timer box.
 	    	GUI.DrawTexture (new Rect (0,0,Screen.width,Screen.height) ,box);
 			GUI.Label	(new Rect(0 ,0 ,Screen.width, Screen.height), "RESULT" ,style);
-	    	GUI.Label (new Rect(Screen.width/2 - 200, Screen.height/2-90, 1000, 1000), "TIME : "+ sec + " . "+ min+" s"  ,style);
+	    	GUI.Label (new Rect(Screen.width/2 - 200, Screen.height/2-90, 1000, 1000), "TIME : "+ secondsText + " . "+ sixtiethsText+" s"  ,style);
     	}
     	else
     	{
     		GUI.DrawTexture (new Rect (0,200,250,100) ,timer);
- 	    	GUI.Label (new Rect(10, 200, 1000, 1000), "TIME : "+ sec + " . "+ min+" s"  ,style);
+ 	    	GUI.Label (new Rect(10, 200, 1000, 1000), "TIME : "+ secondsText + " . "+ sixtiethsText+" s"  ,style);
     		
     	}
     	

@@ -101,17 +101,17 @@ public class finish1 : MonoBehaviour {
     	    bool terms=true;
     	   // Integer division: whole count over 60, then the remainder.
     	   float seconds = (stopWatch / 60);
-        float minutes =(stopWatch % 60);
+        float sixtieths =(stopWatch % 60);
          
-        string sec = seconds.ToString();
-        string min = minutes.ToString();
+        string secondsText = seconds.ToString();
+        string sixtiethsText = sixtieths.ToString();
         
         masaa = seconds.ToString ();
-        masaa1 = minutes.ToString ();
+        masaa1 = sixtieths.ToString ();
         
     	// Here only the time line at the bottom is shown, with no overlay or timer box.
     	if(show == terms)
-    	GUI.Label (new Rect(Screen.width/2 - 200, Screen.height - 90, 1000, 1000), "TIME : "+ sec + " . "+ min+" s"  ,style);
+    	GUI.Label (new Rect(Screen.width/2 - 200, Screen.height - 90, 1000, 1000), "TIME : "+ secondsText + " . "+ sixtiethsText+" s"  ,style);
     	
     	
     	if(playerPosition == 1 && AIposition == 2)
