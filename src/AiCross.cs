@@ -20,7 +20,6 @@ public class AiCross : MonoBehaviour {
 	public virtual void  Update (){
 		
 		
-		bool terms=true;
 		
 		
 		
@@ -34,12 +33,12 @@ public class AiCross : MonoBehaviour {
         disStop1.text = masaa + " . " + masaa1 + "s" ;
         
         // The timer starts once pL is lit; after that mula stays true until a trigger clears it.
-        if(pL.light.enabled == terms && AIlight.light.enabled == false)
+        if(pL.light.enabled == true && AIlight.light.enabled == false)
         {
         	mula = true;
         }
         
-        if(mula == terms)
+        if(mula == true)
         StartCoroutine("clock");
 	}
 	

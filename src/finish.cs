@@ -41,11 +41,10 @@ public class finish : MonoBehaviour {
 	
 	public virtual void  Update (){
 		
-		bool terms=true;
 		
 		// The AI is ranked first only if neither side has finished yet; a position already set is
 		// kept.
-		if(AILight.light.enabled == terms)
+		if(AILight.light.enabled == true)
 		{
 		if(AIposition == 0 )
 		{
@@ -54,13 +53,13 @@ public class finish : MonoBehaviour {
 			}
 		}
 		
-		 if(pL.light.enabled == terms && show == false)
+		 if(pL.light.enabled == true && show == false)
 		{
 			 mula = true;
 		 }
 		
 		// stopWatch rises once per frame while mula is true, so the time shown is a frame count.
-		if(mula == terms)
+		if(mula == true)
         StartCoroutine("clock");
        
       
@@ -100,7 +99,6 @@ public class finish : MonoBehaviour {
     
     public virtual void  OnGUI (){
     	
-    	    bool terms=true;
     	   // Integer division: 125 counts give "2 . 5", shown as whole count over 60, then
     	   // remainder.
     	   float seconds = (stopWatch / 60);
@@ -112,7 +110,7 @@ public class finish : MonoBehaviour {
         masaa = seconds.ToString ();
         masaa1 = sixtieths.ToString ();
         
-    	if(show == terms)
+    	if(show == true)
     	{
 	    	// After finishing, a full-screen result overlay replaces the small timer box.
 	    	GUI.DrawTexture (new Rect (0,0,Screen.width,Screen.height) ,box);

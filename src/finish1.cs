@@ -42,11 +42,10 @@ public class finish1 : MonoBehaviour {
 	
 	public virtual void  Update (){
 		
-		bool terms=true;
 		
 		// If the AI light is on first, the AI takes first place; the check at zero keeps the first
 		// result.
-		if(AILight.light.enabled == terms)
+		if(AILight.light.enabled == true)
 		{
 		if(AIposition == 0 )
 		{
@@ -55,13 +54,13 @@ public class finish1 : MonoBehaviour {
 			}
 		}
 		
-		 if(pL.light.enabled == terms && show == false)
+		 if(pL.light.enabled == true && show == false)
 		{
 			 mula = true;
 		 }
 		
 		// The coroutine starts every frame, so stopWatch counts frames.
-		if(mula == terms)
+		if(mula == true)
         StartCoroutine("clock");
        
       
@@ -98,7 +97,6 @@ public class finish1 : MonoBehaviour {
     
     public virtual void  OnGUI (){
     	
-    	    bool terms=true;
     	   // Integer division: whole count over 60, then the remainder.
     	   float seconds = (stopWatch / 60);
         float sixtieths =(stopWatch % 60);
@@ -110,7 +108,7 @@ public class finish1 : MonoBehaviour {
         masaa1 = sixtieths.ToString ();
         
     	// Here only the time line at the bottom is shown, with no overlay or timer box.
-    	if(show == terms)
+    	if(show == true)
     	GUI.Label (new Rect(Screen.width/2 - 200, Screen.height - 90, 1000, 1000), "TIME : "+ secondsText + " . "+ sixtiethsText+" s"  ,style);
     	
     	

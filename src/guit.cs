@@ -146,7 +146,6 @@ curTotalGear = curTorque.Length;
 	// Update is called once per frame
 	public virtual void Update () {
 
-bool sss = true;
 
 
 if(skrg <= 1)
@@ -165,12 +164,12 @@ BraR1.renderer.material = brakeR1;}
 ratioAmount = amount/maxAmount;
 	// Once the green light is on, gas latches to true and the gas pedal is hidden for good, which
 	// ends the pre-launch rev phase.
-	if(greenLight.light.enabled == sss)
+	if(greenLight.light.enabled == true)
 	{
 		gas = true;
 		// Started once, on the first frame the light is on while the pedal is still shown; it
 		// lowers amount by 0.1 five seconds later, but only while amount is above 0.53.
-		if(ShowGUI1 == sss)
+		if(ShowGUI1 == true)
 		StartCoroutine(low());
 		ShowGUI1 = false;
 	}
@@ -275,10 +274,9 @@ Application.LoadLevel("menu");
 
 public virtual void GetUp () {
 
-var sss = true;
-		if(ShowGUI1 == sss)g.guiTexture.enabled=true;
+		if(ShowGUI1 == true)g.guiTexture.enabled=true;
 			else g.guiTexture.enabled=false;
-			if(ShowGUI1 == sss)
+			if(ShowGUI1 == true)
 			if(Input.touchCount > 0)
 			{
 				for(int i = 0; i < Input.touchCount; ++i )
@@ -305,10 +303,9 @@ var sss = true;
 
 public virtual void GearrUP () {
 
-var sss = true;
-		if(ShowGUI2 == sss)g1.guiTexture.enabled=true;
+		if(ShowGUI2 == true)g1.guiTexture.enabled=true;
 						else g1.guiTexture.enabled=false;
-				if(ShowGUI2 == sss)
+				if(ShowGUI2 == true)
 		if(Input.touchCount > 0)
 		{
 			for(int i = 0; i < Input.touchCount; ++i )
@@ -355,10 +352,9 @@ var sss = true;
 
 public virtual void GearrDown () {
 
-var sss = true;
-		if(ShowGUI3 == sss)g2.guiTexture.enabled=true;
+		if(ShowGUI3 == true)g2.guiTexture.enabled=true;
 						else g2.guiTexture.enabled=false;
-						if(ShowGUI3 == sss)
+						if(ShowGUI3 == true)
 		if(Input.touchCount > 0)
 		{
 			for(int i = 0; i < Input.touchCount; ++i )
@@ -446,7 +442,6 @@ private bool tire;
 
 public virtual void OnGUI () {
 
-var sss = true;
 
 float percentageH =  amount*90;
 
@@ -458,7 +453,7 @@ int spPresent = (int)skrg;
 
 string display = spPresent.ToString();
 
-if(broke == sss)
+if(broke == true)
 {
 gas = false;
 GUI.DrawTexture( new Rect(Screen.width-576,Screen.height/2,320,50), box);
